@@ -13,6 +13,12 @@ namespace ACTIVE_MACILib
         public const int E_FAIL = unchecked((int)0x80004005);
         public const int E_NOTIMPL = unchecked((int)0x80004001);
 
+        public const int INVAL_PARAM_ERROR = E_INVALIDARG;
+        public const int BAD_STATE_ERROR = E_FAIL;
+        // FACILITY_ITF code, so a record without fingerprint is told apart from a bad argument
+        public const int ENTRY_NOT_VALID_ERROR = unchecked((int)0x80040201);
+        public const int NOT_SUPPORTED_ERROR = E_NOTIMPL;
+
         public const string ERROR_MSG_INVALIDPARAMETERNAME = "This parameter does not exist";
 
         public static Exception GetMACIException(int HResult, string message = "")
@@ -41,6 +47,19 @@ namespace ACTIVE_MACILib
         public static void ThrowMACIException(int HResult, string message = "")
         {
             throw GetMACIException(HResult, message);
+        }
+    }
+
+    /// <summary>
+    /// Standard HRESULTs under the names MATerminal uses.
+    /// </summary>
+    internal static class MaciErrors
+    {
+        internal static class HResult
+        {
+            internal static class E_INVALIDARG { public const int HResultCode = MACIExceptionFactory.E_INVALIDARG; }
+            internal static class E_NOTIMPL { public const int HResultCode = MACIExceptionFactory.E_NOTIMPL; }
+            internal static class E_FAIL { public const int HResultCode = MACIExceptionFactory.E_FAIL; }
         }
     }
 }

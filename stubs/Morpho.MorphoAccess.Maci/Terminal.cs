@@ -2,22 +2,29 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Security.Cryptography;
 namespace Morpho.MorphoAccess.Maci {
   // ---- vectors ----
   public class ByteVector : IEnumerable<byte> {
-    public ByteVector() {} public ByteVector(ICollection c) {}
-    public int Count => 0; public int Capacity => 0;
-    public byte this[int i] { get => 0; set {} }
-    public void CopyTo(byte[] a) {}
-    public IEnumerator<byte> GetEnumerator() => null; IEnumerator IEnumerable.GetEnumerator() => null;
+    readonly List<byte> mList;
+    public ByteVector() { mList = new List<byte>(); } public ByteVector(ICollection c) { mList = c.Cast<byte>().ToList(); }
+    public int Count => mList.Count; public int Capacity => mList.Capacity;
+    public byte this[int i] { get => mList[i]; set => mList[i] = value; }
+    public void CopyTo(byte[] a) { mList.CopyTo(a); }
+    public IEnumerator<byte> GetEnumerator() => mList.GetEnumerator(); IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
   }
   public class ByteVectorVector {
-    public ByteVectorVector() {} public void Add(ByteVector v) {} public int Count => 0;
-    public ByteVector this[int i] => null; public void CopyTo(ByteVector[] a) {}
+    readonly List<ByteVector> mList = new List<ByteVector>();
+    public ByteVectorVector() {} public void Add(ByteVector v) { mList.Add(v); } public int Count => mList.Count;
+    public ByteVector this[int i] => mList[i]; public void CopyTo(ByteVector[] a) { mList.CopyTo(a); }
   }
   public class StringVector : IEnumerable<string> {
-    public StringVector() {} public void Add(string s) {} public int Count => 0; public void CopyTo(string[] a) {}
-    public IEnumerator<string> GetEnumerator() => null; IEnumerator IEnumerable.GetEnumerator() => null;
+    readonly List<string> mList = new List<string>();
+    public StringVector() {} public void Add(string s) { mList.Add(s); } public int Count => mList.Count; public void CopyTo(string[] a) { mList.CopyTo(a); }
+    public IEnumerator<string> GetEnumerator() => mList.GetEnumerator(); IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
   }
   // ---- enums ----
   public enum StatusValue : short { MA_OK = 0, MA_KO, MA_INVALID_IN_PARAM, MA_INVALID_FIELD, MA_INVALID_RESPONSE_TYPE, MA_LOG_DISK_ERROR, MA_LOG_FILE_CREATION_ERROR, MA_LOG_FILE_NOT_EXISTING, MA_LOG_FILE_FULL, MA_LOG_FILE_WRITE_ERROR, MA_ILV_ERROR, MA_ILV_BADPARAMETER, MA_INVALID_PK, MA_INVALID_USER_ID, MA_TIMEOUT, MA_ENRTMPL_ALREADY_IN_DB, MA_UNDEFINED_DB, MA_DATABASE_EXISTS, MA_BIO_ALREADY_RUNNING, MA_ALREADY_RUNNING, MA_NO_SPACE_LEFT, MA_CARD_PROBLEM, MA_INDEX_OUT_OF_LIST, MA_UNDEFINED_FIELD, MA_NO_DATA_AVAILABLE, MA_SAME_FINGER, MA_NO_SUCH_KEY, MA_NO_LICENSE, MA_FUNCTION_NOT_SUPPORTED, MA_INVALID_LICENSE, MA_SESSION_NOT_OPEN, MA_SESSION_ALREADY_OPEN,
@@ -25,7 +32,7 @@ namespace Morpho.MorphoAccess.Maci {
   public enum ApplicationProtocol { MACI }
   public enum BioDataFormat { BIO_DATA_FORMAT_V2, BIO_DATA_FORMAT_V3, BIO_DATA_FORMAT_V4, BIO_TEMPLATE, BIO_TEMPLATE_AND_PK }
   public enum BioDataType { BIO_DATA_TYPE_MINUTIAE }
-  public enum BiometricStatus { SUCCESS = 0 }
+  public enum BiometricStatus { SUCCESS = 0, NO_HIT = 1 }
   public enum DuplicateTemplateDetection { DUPLICATE_TEMPLATE_DETECTION_NO, DUPLICATE_TEMPLATE_DETECTION_ACTIVE }
   public enum EnrollmentType { WITHOUT_INFORMATION, WITH_INFORMATION }
   public enum FactoryResetSettings { RESET_LOGS, RESET_ACCESS_LANGUAGE, RESET_BIOMETRIC_THRESHOLD, RESET_ACCESS_MESSAGE, RESET_PARAMETER_VALUES }
@@ -33,89 +40,136 @@ namespace Morpho.MorphoAccess.Maci {
   public enum ReturnMatchingScore { DO_NOT_RETURN_MATCHING_SCORE }
   public enum TerminalClass { MA2G_JCL503 }
   public enum TerminalPeripheral { FINGER_VEIN_SENSOR }
-  public enum TerminalType { MA_VP_R110 }
+  public enum TerminalType { MA_VP_R110 = 1110 }
   public enum ContactlessCipherAlgo { CCA_TYPE_A, ContactlessDesfireCipher3Keys, ContactlessDesfireCipherAES }
   public enum ContactlessDesfireAppKeyNumber { ContactlessDesfireKeyNumberMaster = 0, ContactlessDesfireKeyNumberCrypto1 = 1 }
   public enum ContactlessDesfireFileAccessRightType { ContactlessDesfiteFileAccessRightRead, ContactlessDesfiteFileAccessRightWrite, ContactlessDesfiteFileAccessRightReadWrite, ContactlessDesfiteFileAccessRightChange }
   public enum ContactlessDesfireFileSecurity { ContactlessDesfireFileSecurityNone, ContactlessDesfireFileSecurityMac, ContactlessDesfireFileSecurityMacEncipher }
   public enum ContactlessDiversifyAlgo { ContactlessKeyDiversifyNone, ContactlessKeyDiversifyApplication }
   // ---- exceptions ----
-  public class TerminalException : Exception { public StatusValue GetErrorCode() => 0; }
-  public class LicenceException : TerminalException {}
-  public class NotConnectedException : TerminalException {}
-  public class ConnectionFailedException : TerminalException {}
-  public class CommunicationTimeoutException : TerminalException {}
-  public class DatabaseException : TerminalException {}
-  public class BiometricException : TerminalException {}
-  public class DistantSessionException : TerminalException {}
-  public class OperationTimeoutException : TerminalException {}
-  public class MaciArgumentException : TerminalException {}
-  public class MaciArgumentOutOfRangeException : TerminalException {}
-  public class MaciFileNotFoundException : TerminalException {}
-  public class FileAlreadyExistsException : TerminalException {}
-  public class InvalidEntryException : TerminalException {}
+  public class TerminalException : Exception {
+    readonly StatusValue mCode;
+    public TerminalException(StatusValue code = StatusValue.MA_KO) : base(code.ToString()) { mCode = code; }
+    public StatusValue GetErrorCode() => mCode;
+  }
+  public class LicenceException : TerminalException { public LicenceException(StatusValue c = StatusValue.MA_NO_LICENSE) : base(c) {} }
+  public class NotConnectedException : TerminalException { public NotConnectedException(StatusValue c = StatusValue.MA_KO) : base(c) {} }
+  public class ConnectionFailedException : TerminalException { public ConnectionFailedException(StatusValue c = StatusValue.MA_KO) : base(c) {} }
+  public class CommunicationTimeoutException : TerminalException { public CommunicationTimeoutException(StatusValue c = StatusValue.MA_TIMEOUT) : base(c) {} }
+  public class DatabaseException : TerminalException { public DatabaseException(StatusValue c) : base(c) {} }
+  public class BiometricException : TerminalException { public BiometricException(StatusValue c) : base(c) {} }
+  public class DistantSessionException : TerminalException { public DistantSessionException(StatusValue c) : base(c) {} }
+  public class OperationTimeoutException : TerminalException { public OperationTimeoutException(StatusValue c = StatusValue.MA_TIMEOUT) : base(c) {} }
+  public class MaciArgumentException : TerminalException { public MaciArgumentException(StatusValue c = StatusValue.MA_INVALID_IN_PARAM) : base(c) {} }
+  public class MaciArgumentOutOfRangeException : TerminalException { public MaciArgumentOutOfRangeException(StatusValue c = StatusValue.MA_INDEX_OUT_OF_LIST) : base(c) {} }
+  public class MaciFileNotFoundException : TerminalException { public MaciFileNotFoundException(StatusValue c = StatusValue.MA_LOG_FILE_NOT_EXISTING) : base(c) {} }
+  public class FileAlreadyExistsException : TerminalException { public FileAlreadyExistsException(StatusValue c = StatusValue.MA_KO) : base(c) {} }
+  public class InvalidEntryException : TerminalException { public InvalidEntryException(StatusValue c = StatusValue.MA_NO_SUCH_KEY) : base(c) {} }
   // ---- connection / terminal ----
-  public class TcpConnectionParameters { public TcpConnectionParameters(string address, ushort port) {} }
-  public class SslConnectionParameters { public SslConnectionParameters(string address, ushort port, string certificatePath, string passphrase, string terminalCaPath) {} }
+  public class TcpConnectionParameters {
+    internal readonly string Address; internal readonly ushort Port;
+    public TcpConnectionParameters(string address, ushort port) { Address = address; Port = port; }
+  }
+  public class SslConnectionParameters : TcpConnectionParameters {
+    internal readonly string[] Files;
+    public SslConnectionParameters(string address, ushort port, string certificatePath, string passphrase, string terminalCaPath) : base(address, port) { Files = new[] { certificatePath, terminalCaPath }; }
+  }
   public interface ITerminal { void FactoryReset(FactoryResetSettings[] settings); IEnumerable<TerminalPeripheral> GetPeripherals(); }
   public partial class Terminal : ITerminal {
+    uint mTimeout;
+    IDictionary<string, string> mInfo; // identity read on Connect and RetrieveVersion
+    internal TerminalState State;
+    internal TerminalState Connected => State ?? throw new NotConnectedException();
     public Terminal() {}
-    public void SetTimeoutInMs(uint ms) {} public uint GetTimeoutInMs() => 0;
-    public void Connect(TcpConnectionParameters p, ApplicationProtocol a) {} public void Connect(SslConnectionParameters p, ApplicationProtocol a) {}
-    public ByteVector SendCommand(ByteVector cmd) => null;
-    public void Ping(ByteVector data) {} public void Reboot() {} public void RetrieveVersion() {}
-    public void OpenDistantSession() {} public void CloseDistantSession() {}
-    public StringVector GetDiskContent(string disk) => null;
-    public StatusSet UpdateSoftware(ByteVector image, FirmwareFileFormat f, bool verifyDigest) => null;
-    public DatabaseProxy CreateDatabaseProxy(uint dbId) => null;
-    public BioManager CreateBioManager() => null;
-    public TerminalType GetTerminalType() => 0;
-    public string GetSerialNumber() => null; public uint GetMinorFirmwareVersion() => 0; public uint GetMajorFirmwareVersion() => 0;
-    public uint GetDatabaseCount() => 0; public uint GetMaxNumberOfUsersPerBase() => 0; public uint GetPlatformType() => 0;
-    public string GetExtendedSerialNumber() => null; public string GetEmbeddedMaciVersion() => null;
-    public uint GetReceiptBufferSize() => 0; public uint GetSendBufferSize() => 0;
-    public uint GetReaderType() => 0; public string GetContactlessVersion() => null; public uint GetKeyboardType() => 0; public uint GetScreenType() => 0; public uint GetBuzzerType() => 0;
-    public string GetBioSensorProductInfo() => null; public string GetBioSensorSensorInfo() => null; public string GetBioSensorSoftwareInfo() => null; public string GetBioSensorVersionInfo() => null;
-    public string GetBioApplicationName() => null; public string GetBioApplicationVersion() => null; public string GetBioApplicationComment() => null;
-    public IEnumerable<string> GetDescriptors() => null; public string GetDescriptorValue(string name) => null;
-    public void FactoryReset(FactoryResetSettings[] settings) {} public IEnumerable<TerminalPeripheral> GetPeripherals() => null;
+    public void SetTimeoutInMs(uint ms) { mTimeout = ms; } public uint GetTimeoutInMs() => mTimeout;
+    public void Connect(TcpConnectionParameters p, ApplicationProtocol a) {
+      var s = TerminalState.Open(p.Address, p.Port);
+      // TLS needs the client certificate and the terminal CA written by initSSL
+      if (p is SslConnectionParameters && ((SslConnectionParameters)p).Files.Any(f => !File.Exists(f) || new FileInfo(f).Length == 0)) throw new ConnectionFailedException();
+      State = s;
+      RetrieveVersion();
+    }
+    public void Connect(SslConnectionParameters p, ApplicationProtocol a) { Connect((TcpConnectionParameters)p, a); }
+    public ByteVector SendCommand(ByteVector cmd) {
+      var s = Connected; byte[] c = cmd.ToArray();
+      int at = c.Length >= 3 && c[1] == 0xFF && c[2] == 0xFF ? 7 : 3;
+      long len = c.Length < at ? -1 : at == 3 ? c[1] | c[2] << 8 : BitConverter.ToUInt32(c, 3);
+      return new ByteVector(TerminalState.Ilv(c.Length > 0 ? c[0] : (byte)0, len != c.Length - at ? new byte[] { 0xFF } : s.Command(c[0], c.Skip(at).ToArray())));
+    }
+    public void Ping(ByteVector data) { _ = Connected; }
+    public void Reboot() {
+      var s = Connected;
+      s.SessionOpen = false; s.Sensor.Clear();
+      s.Descriptors["BOOT_COUNT"] = (int.Parse(s.Descriptors["BOOT_COUNT"]) + 1).ToString();
+    }
+    public void RetrieveVersion() { mInfo = new Dictionary<string, string>(Connected.Descriptors); }
+    public void OpenDistantSession() {
+      var s = Connected;
+      if (s.SessionOpen) throw new DistantSessionException(StatusValue.MA_SESSION_ALREADY_OPEN);
+      s.SessionOpen = true;
+    }
+    public void CloseDistantSession() {
+      var s = Connected;
+      if (!s.SessionOpen) throw new DistantSessionException(StatusValue.MA_SESSION_NOT_OPEN);
+      s.SessionOpen = false;
+    }
+    public StringVector GetDiskContent(string disk) {
+      var v = new StringVector();
+      foreach (var f in Connected.Files.Keys.Where(k => k.StartsWith(disk + "/"))) v.Add(f.Substring(disk.Length + 1));
+      return v;
+    }
+    // The image is a zip of "disk/name" files; with verifyDigest each file needs a "name.md5" entry holding its MD5 in hex.
+    // A "VERSION" entry ("major.minor") becomes the firmware version.
+    public StatusSet UpdateSoftware(ByteVector image, FirmwareFileFormat f, bool verifyDigest) {
+      var s = Connected; var set = new StatusSet();
+      try {
+        using (var zip = new ZipArchive(new MemoryStream(image.ToArray())))
+        using (var md5 = MD5.Create()) {
+          Func<ZipArchiveEntry, byte[]> read = e => { var m = new MemoryStream(); using (var z = e.Open()) z.CopyTo(m); return m.ToArray(); };
+          foreach (var e in zip.Entries.Where(e => e.Name != "" && !e.FullName.EndsWith(".md5"))) {
+            var data = read(e); var sum = zip.GetEntry(e.FullName + ".md5");
+            bool ok = !verifyDigest || sum != null && TerminalState.Latin1.GetString(read(sum)).Trim().Equals(BitConverter.ToString(md5.ComputeHash(data)).Replace("-", ""), StringComparison.OrdinalIgnoreCase);
+            if (ok && e.FullName == "VERSION") s.Descriptors["FIRMWARE_VERSION"] = TerminalState.Latin1.GetString(data).Trim();
+            else if (ok) s.Files[e.FullName] = data;
+            set.Add(e.FullName, ok ? StatusValue.MA_OK : StatusValue.MA_KO);
+          }
+        }
+      } catch (InvalidDataException) { throw new MaciArgumentException(); }
+      return set;
+    }
+    public DatabaseProxy CreateDatabaseProxy(uint dbId) => new DatabaseProxy(Connected, dbId);
+    public BioManager CreateBioManager() => new BioManager(Connected);
+    string Info(string name) { _ = Connected; return mInfo[name]; }
+    uint Number(string name) => uint.Parse(Info(name));
+    public TerminalType GetTerminalType() => (TerminalType)Number("TYPE");
+    public string GetSerialNumber() => Info("SERIAL_NUMBER");
+    public uint GetMinorFirmwareVersion() => uint.Parse(Info("FIRMWARE_VERSION").Split('.')[1]); public uint GetMajorFirmwareVersion() => uint.Parse(Info("FIRMWARE_VERSION").Split('.')[0]);
+    public uint GetDatabaseCount() => (uint)Connected.Dbs.Count; public uint GetMaxNumberOfUsersPerBase() => Number("MAX_USERS_PER_BASE"); public uint GetPlatformType() => Number("PLATFORM_TYPE");
+    public string GetExtendedSerialNumber() => Info("EXTENDED_SERIAL_NUMBER"); public string GetEmbeddedMaciVersion() => Info("MACI_VERSION");
+    public uint GetReceiptBufferSize() => Number("RECEIPT_BUFFER_SIZE"); public uint GetSendBufferSize() => Number("SEND_BUFFER_SIZE");
+    public uint GetReaderType() => Number("READER_TYPE"); public string GetContactlessVersion() => Info("CONTACTLESS_VERSION"); public uint GetKeyboardType() => Number("KEYBOARD_TYPE"); public uint GetScreenType() => Number("SCREEN_TYPE"); public uint GetBuzzerType() => Number("BUZZER_TYPE");
+    public string GetBioSensorProductInfo() => Info("BIO_PRODUCT"); public string GetBioSensorSensorInfo() => Info("BIO_SENSOR"); public string GetBioSensorSoftwareInfo() => Info("BIO_SOFTWARE"); public string GetBioSensorVersionInfo() => Info("BIO_VERSION");
+    public string GetBioApplicationName() => Info("BIO_APP_NAME"); public string GetBioApplicationVersion() => Info("BIO_APP_VERSION"); public string GetBioApplicationComment() => Info("BIO_APP_COMMENT");
+    public IEnumerable<string> GetDescriptors() => Connected.Descriptors.Keys.ToList();
+    public string GetDescriptorValue(string name) { string v; return Connected.Descriptors.TryGetValue(name, out v) ? v : throw new MaciArgumentException(); }
+    public void FactoryReset(FactoryResetSettings[] settings) { var s = Connected; foreach (var x in settings) s.FactoryReset(x); }
+    public IEnumerable<TerminalPeripheral> GetPeripherals() => Connected.Type == TerminalType.MA_VP_R110 ? new[] { TerminalPeripheral.FINGER_VEIN_SENSOR } : new TerminalPeripheral[0];
   }
   // ---- status sets ----
-  public class Status { public StatusValue GetValue() => 0; public string GetIdentifier() => null; }
-  public class StatusSetIterator { public bool HasNext() => false; public Status Next() => null; }
-  public class StatusSet { public StatusValue GetGlobalStatus() => 0; public StatusSetIterator Iterator() => null; public StatusSetIterator ErrorsIterator() => null; }
-  // ---- database ----
-  public class DatabaseField { public DatabaseField(string name, uint size, bool isPrivate) {} public string GetName() => null; public uint GetSize() => 0; }
-  public class DatabaseFormat {
-    public DatabaseFormat() {} public void AddField(DatabaseField f) {} public uint GetFieldsCount() => 0; public DatabaseField GetField(uint i) => null; public void RemoveField(uint i) {}
-    public uint GetBioDataMaxCount() => 0; public void SetBioDataMaxCount(uint n) {} public void SetBioDataMinCount(uint n) {} public void SetRecordIdMaxSize(uint n) {}
+  public class Status {
+    readonly string mId; readonly StatusValue mValue;
+    internal Status(string id, StatusValue v) { mId = id; mValue = v; }
+    public StatusValue GetValue() => mValue; public string GetIdentifier() => mId;
   }
-  public class BioData { public BioData(ByteVector data, BioDataType t, BioDataFormat f) {} public BioDataFormat GetFormat() => 0; public ByteVector GetData() => null; }
-  public class Record {
-    public Record() {} public Record(string id, DuplicateTemplateDetection d) {}
-    public string GetRecordId() => null; public void SetNoCheckOnTemplate(DuplicateTemplateDetection d) {}
-    public void AddBioData(BioData b) {} public uint GetBioDataListSize() => 0; public BioData GetBioData(uint i) => null;
-    public void SetUserDataField(string name, ByteVector v) {} public ByteVector GetUserDataField(string name) => null;
+  public class StatusSetIterator {
+    readonly Queue<Status> mQueue; internal StatusSetIterator(IEnumerable<Status> s) { mQueue = new Queue<Status>(s); }
+    public bool HasNext() => mQueue.Count > 0; public Status Next() => mQueue.Dequeue();
   }
-  public class RecordSetIterator { public bool HasNext() => false; public Record Next() => null; }
-  public class RecordSet { public RecordSet() {} public void Add(Record r) {} public RecordSetIterator Iterator() => null; }
-  public class DatabaseProxy {
-    public bool IsValid() => false; public void CreateDatabase(DatabaseFormat f, uint maxRecords) {} public void DestroyDatabase() {} public void EraseDatabase() {}
-    public StatusSet AddUsers(RecordSet rs) => null; public StatusSet RemoveUsers(StringVector ids) => null;
-    public ByteVector RetrievePublicFieldByUserId(string id, uint fieldIndex) => null; public RecordSet RetrieveAllPublicFields(uint fieldIndex) => null;
-    public DatabaseFormat GetFormat() => null;
-    public uint GetDatabaseId() => 0; public uint GetMaxBioDataCount() => 0; public uint GetMaxRecords() => 0; public uint GetUsedRecords() => 0; public uint GetFreeRecords() => 0; public uint GetFieldCount() => 0; public uint GetTimestamp() => 0;
-  }
-  // ---- biometrics ----
-  public class VerificationResult { public BiometricStatus GetStatus() => 0; }
-  public class EnrollmentResult { public BiometricStatus GetStatus() => 0; public uint GetUserDbIndex() => 0; }
-  public class AcquisitionResult { public BiometricStatus GetStatus() => 0; public Record GetRecord() => null; }
-  public class IdentificationResult { public BiometricStatus GetStatus() => 0; public uint GetUserDbIndex() => 0; public Record GetRecord() => null; }
-  public class BioManager {
-    public void SetBioPresenceDetectionMode(uint mode) {}
-    public VerificationResult Verify(Record r, uint threshold, ReturnMatchingScore s, uint timeoutSec) => null;
-    public IdentificationResult Identify(uint dbId, DatabaseFormat f, uint threshold, ReturnMatchingScore s, uint timeoutSec) => null;
-    public EnrollmentResult Enroll(Record r, DatabaseFormat f, BioDataFormat fmt, uint exportPk, uint nbFinger, uint dbId, uint timeoutSec) => null;
-    public AcquisitionResult Acquire(BioDataFormat fmt, uint exportPk, uint nbFinger, EnrollmentType t, uint timeoutSec) => null;
+  public class StatusSet {
+    readonly List<Status> mList = new List<Status>();
+    internal void Add(string id, StatusValue v) { mList.Add(new Status(id, v)); }
+    public StatusValue GetGlobalStatus() => mList.All(x => x.GetValue() == StatusValue.MA_OK) ? StatusValue.MA_OK : StatusValue.MA_KO;
+    public StatusSetIterator Iterator() => new StatusSetIterator(mList);
+    public StatusSetIterator ErrorsIterator() => new StatusSetIterator(mList.Where(x => x.GetValue() != StatusValue.MA_OK));
   }
 }

@@ -810,15 +810,15 @@ namespace QuataNor.Services
                 // The checks run in order and the first match wins. The terminal-declared errors
                 // are tested before the generic Thrift protocol and application exceptions, and
                 // anything else gets -20151.
-                if (e is QuataNor.DB_full_error)
+                if (e is DB_full_error)
                     iErrorCode = -14;
-                else if (e is QuataNor.User_DB_unavailable_field)
+                else if (e is User_DB_unavailable_field)
                     iErrorCode = -24;
-                else if (e is QuataNor.Invalid_argument_error)
+                else if (e is Invalid_argument_error)
                     iErrorCode = -2;
-                else if (e is QuataNor.Duplicated_finger_error)
+                else if (e is Duplicated_finger_error)
                     iErrorCode = -20050;
-                else if (e is QuataNor.DB_duplicate_record_error)
+                else if (e is DB_duplicate_record_error)
                     iErrorCode = -20051;
                 else if (e is Thrift.Protocol.TProtocolException)
                     iErrorCode = GetProtocolErrorCode(e as Thrift.Protocol.TProtocolException);

@@ -117,13 +117,13 @@ namespace QuataNor.Galvenix.Wave
 		}
 				
 		/// <summary>
-		/// Before major version 6, dwmapi is not called at all. If the call fails, enabled stays 0
+		/// Off Windows or before major version 6, dwmapi is not called at all. If the call fails, enabled stays 0
 		/// and the result is false.
 		/// </summary>
 		private bool CheckAeroEnabled()
 		{
 			// Check if we are running Vista or Higher
-			if (Environment.OSVersion.Version.Major >= 6)
+			if (Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version.Major >= 6)
 			{
 				int enabled = 0;
 
@@ -184,8 +184,8 @@ namespace QuataNor.Galvenix.Wave
 			this.TopMost = true;
 
 			// The focus message is posted, not sent, so it is handled after the current show
-			// processing finishes.
-			PostMessage(this.Handle, WM_SETFOCUS, 0, 0);
+			// processing finishes. user32 exists on Windows only.
+			if (Environment.OSVersion.Platform == PlatformID.Win32NT) PostMessage(this.Handle, WM_SETFOCUS, 0, 0);
 		}
 
 		private void userControl_Main1_OnEnrolLeft()

@@ -4,7 +4,7 @@ using QuataNor.Services;
 namespace QuataNor.Galvenix.Wave
 {
 	/// <summary>
-	/// Holds one finger's capture. A finger whose status is not None never keeps a template.
+	/// Holds one finger's capture. A finger whose status is not Safe never keeps a template.
 	/// </summary>
 	class Finger
 	{
@@ -27,7 +27,7 @@ namespace QuataNor.Galvenix.Wave
 		{
 			// A bandaged or amputated finger has nothing to capture, so any stored template is
 			// dropped.
-			if (this.FingerStatus != FingerStatus.None)
+			if (this.FingerStatus != FingerStatus.Safe)
 			{ this.Template = null; return; }
 
 			if (byteTemplate == null || byteTemplate.Length == 0)
@@ -50,8 +50,8 @@ namespace QuataNor.Galvenix.Wave
 				bfUserTemplate.Template_type = (Service._bWaveEnrolmentPkLite == true) ? Biofinger_template_type.pkcomp_small : Biofinger_template_type.pkcomp;
 				bfUserTemplate.Template_number = (sbyte)this.FingerType;
 				bfUserTemplate.Template_data = new byte[2048];
-				// None maps to safe, Bandaged to bandaged, and every other status to amputated.
-				if (this.FingerStatus == FingerStatus.None)
+				// Safe maps to safe, Bandaged to bandaged, and every other status to amputated.
+				if (this.FingerStatus == FingerStatus.Safe)
 				{
 					bfUserTemplate.Finger_status = Biofinger_status.safe;
 				}

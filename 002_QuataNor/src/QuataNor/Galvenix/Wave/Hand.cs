@@ -92,9 +92,9 @@ namespace QuataNor.Galvenix.Wave
         /// Replaces any existing template list on the record and always adds four entries, pinky to
         /// index, whether or not each finger was captured.
         /// </summary>
-        public void PrepareEnrollmentData(QuataNor.Items.User_DB_record record)
+        public void PrepareEnrollmentData(User_DB_record record)
         {
-            record.Templates = new List<QuataNor.Items.User_templates>();
+            record.Templates = new List<User_templates>();
             record.Templates.Add(Pinky.User_Templates);
             record.Templates.Add(Ring.User_Templates);
             record.Templates.Add(Middle.User_Templates);

@@ -1,0 +1,298 @@
+using System;
+using System.Windows.Forms;
+
+namespace QuataNor.Galvenix.Wave
+{
+	internal class UserControl_LeftEnrollmentDone : UserControl_Base
+	{
+		public event Back OnBack;
+		public delegate void Back();
+
+		public event OK OnOK;
+		public delegate void OK();
+
+		public UserControl_LeftEnrollmentDone()
+			: base()
+		{
+			InitializeComponent();
+		}
+
+		public override void ActivateControl(bool bPrevious)
+		{
+			Hand hand = Global.EnrollmentData.LeftHandEnrolled;
+			pinkyNail.SetCurrentImage(hand.Pinky);
+			ringNail.SetCurrentImage(hand.Ring);
+			middleNail.SetCurrentImage(hand.Middle);
+			indexNail.SetCurrentImage(hand.Index);
+
+			pinkyBandage.SetCurrentImage(hand.Pinky);
+			ringBandage.SetCurrentImage(hand.Ring);
+			middleBandage.SetCurrentImage(hand.Middle);
+			indexBandage.SetCurrentImage(hand.Index);
+
+			label2.Text = hand.IsEnrolled ? "Left hand enrolled." : "Left hand not enrolled.\nBack to try again.";
+		}
+
+		private void buttonOK_Click(object sender, EventArgs e)
+		{
+			if (OnOK != null)
+			{
+				OnOK();
+			}
+		}
+
+		private void buttonBack_Click(object sender, EventArgs e)
+		{
+			if (OnBack != null)
+			{
+				OnBack();
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Windows Form Designer generated code
+		void InitializeComponent()
+		{
+			this.panel2 = new System.Windows.Forms.Panel();
+			this.label2 = new System.Windows.Forms.Label();
+			this.panel1 = new System.Windows.Forms.Panel();
+			this.panel4 = new System.Windows.Forms.Panel();
+			this.buttonOK = new System.Windows.Forms.Button();
+			this.buttonBack = new System.Windows.Forms.Button();
+			this.pinkyBandage = new QuataNor.Galvenix.Wave.FingerBandaged();
+			this.ringBandage = new QuataNor.Galvenix.Wave.FingerBandaged();
+			this.middleBandage = new QuataNor.Galvenix.Wave.FingerBandaged();
+			this.indexBandage = new QuataNor.Galvenix.Wave.FingerBandaged();
+			this.indexNail = new QuataNor.Galvenix.Wave.FingerNailEnrolled();
+			this.middleNail = new QuataNor.Galvenix.Wave.FingerNailEnrolled();
+			this.ringNail = new QuataNor.Galvenix.Wave.FingerNailEnrolled();
+			this.pinkyNail = new QuataNor.Galvenix.Wave.FingerNailEnrolled();
+			this.panel2.SuspendLayout();
+			this.panel1.SuspendLayout();
+			this.panel4.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)(this.pinkyBandage)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.ringBandage)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.middleBandage)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.indexBandage)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.indexNail)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.middleNail)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.ringNail)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.pinkyNail)).BeginInit();
+			this.SuspendLayout();
+			// 
+			// labelCaption
+			// 
+			this.labelCaption.Text = "Left hand enrollment done";
+			// 
+			// panel2
+			// 
+			this.panel2.BackgroundImage = global::QuataNor.Properties.Resources.GreyBox;
+			this.panel2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.panel2.Controls.Add(this.label2);
+			this.panel2.Location = new System.Drawing.Point(8, 275);
+			this.panel2.Name = "panel2";
+			this.panel2.Size = new System.Drawing.Size(286, 100);
+			this.panel2.TabIndex = 3;
+			// 
+			// label2
+			// 
+			this.label2.BackColor = System.Drawing.Color.Transparent;
+			this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.label2.ForeColor = System.Drawing.Color.WhiteSmoke;
+			this.label2.Location = new System.Drawing.Point(18, 18);
+			this.label2.Name = "label2";
+			this.label2.Size = new System.Drawing.Size(245, 67);
+			this.label2.TabIndex = 0;
+			this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			// 
+			// panel1
+			// 
+			this.panel1.BackColor = System.Drawing.Color.Transparent;
+			this.panel1.BackgroundImage = global::QuataNor.Properties.Resources.LeftClean;
+			this.panel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.panel1.Controls.Add(this.pinkyBandage);
+			this.panel1.Controls.Add(this.ringBandage);
+			this.panel1.Controls.Add(this.middleBandage);
+			this.panel1.Controls.Add(this.indexBandage);
+			this.panel1.Controls.Add(this.indexNail);
+			this.panel1.Controls.Add(this.middleNail);
+			this.panel1.Controls.Add(this.ringNail);
+			this.panel1.Controls.Add(this.pinkyNail);
+			this.panel1.Location = new System.Drawing.Point(60, 75);
+			this.panel1.Name = "panel1";
+			this.panel1.Size = new System.Drawing.Size(189, 187);
+			this.panel1.TabIndex = 2;
+			// 
+			// pinkyBandage
+			// 
+			this.pinkyBandage.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.pinkyBandage.ImageBandaged = global::QuataNor.Properties.Resources.LeftPinkyBandage;
+			this.pinkyBandage.Location = new System.Drawing.Point(34, 83);
+			this.pinkyBandage.Name = "pinkyBandage";
+			this.pinkyBandage.Size = new System.Drawing.Size(27, 30);
+			this.pinkyBandage.TabIndex = 15;
+			this.pinkyBandage.TabStop = false;
+			// 
+			// ringBandage
+			// 
+			this.ringBandage.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.ringBandage.ImageBandaged = global::QuataNor.Properties.Resources.LeftRingBandage;
+			this.ringBandage.Location = new System.Drawing.Point(52, 61);
+			this.ringBandage.Name = "ringBandage";
+			this.ringBandage.Size = new System.Drawing.Size(22, 29);
+			this.ringBandage.TabIndex = 14;
+			this.ringBandage.TabStop = false;
+			// 
+			// middleBandage
+			// 
+			this.middleBandage.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.middleBandage.ImageBandaged = global::QuataNor.Properties.Resources.LeftMiddleBandage;
+			this.middleBandage.Location = new System.Drawing.Point(80, 58);
+			this.middleBandage.Name = "middleBandage";
+			this.middleBandage.Size = new System.Drawing.Size(17, 27);
+			this.middleBandage.TabIndex = 13;
+			this.middleBandage.TabStop = false;
+			// 
+			// indexBandage
+			// 
+			this.indexBandage.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.indexBandage.ImageBandaged = global::QuataNor.Properties.Resources.LeftIndexBandage;
+			this.indexBandage.Location = new System.Drawing.Point(104, 58);
+			this.indexBandage.Name = "indexBandage";
+			this.indexBandage.Size = new System.Drawing.Size(22, 28);
+			this.indexBandage.TabIndex = 12;
+			this.indexBandage.TabStop = false;
+			// 
+			// indexNail
+			// 
+			this.indexNail.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.indexNail.ImageAmputated = global::QuataNor.Properties.Resources.LeftIndexRed;
+			this.indexNail.ImageSafe = global::QuataNor.Properties.Resources.LeftIndexGreen;
+			this.indexNail.Location = new System.Drawing.Point(112, 6);
+			this.indexNail.Name = "indexNail";
+			this.indexNail.Size = new System.Drawing.Size(27, 30);
+			this.indexNail.TabIndex = 11;
+			this.indexNail.TabStop = false;
+			// 
+			// middleNail
+			// 
+			this.middleNail.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.middleNail.ImageAmputated = global::QuataNor.Properties.Resources.LeftMiddleRed;
+			this.middleNail.ImageSafe = global::QuataNor.Properties.Resources.LeftMiddleGreen;
+			this.middleNail.Location = new System.Drawing.Point(72, -1);
+			this.middleNail.Name = "middleNail";
+			this.middleNail.Size = new System.Drawing.Size(27, 29);
+			this.middleNail.TabIndex = 10;
+			this.middleNail.TabStop = false;
+			// 
+			// ringNail
+			// 
+			this.ringNail.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.ringNail.ImageAmputated = global::QuataNor.Properties.Resources.LeftRingRed;
+			this.ringNail.ImageSafe = global::QuataNor.Properties.Resources.LeftRingGreen;
+			this.ringNail.Location = new System.Drawing.Point(34, 17);
+			this.ringNail.Name = "ringNail";
+			this.ringNail.Size = new System.Drawing.Size(27, 30);
+			this.ringNail.TabIndex = 9;
+			this.ringNail.TabStop = false;
+			// 
+			// pinkyNail
+			// 
+			this.pinkyNail.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.pinkyNail.ImageAmputated = global::QuataNor.Properties.Resources.LeftPinkyRed;
+			this.pinkyNail.ImageSafe = global::QuataNor.Properties.Resources.LeftPinkyGreen;
+			this.pinkyNail.Location = new System.Drawing.Point(10, 49);
+			this.pinkyNail.Name = "pinkyNail";
+			this.pinkyNail.Size = new System.Drawing.Size(28, 30);
+			this.pinkyNail.TabIndex = 8;
+			this.pinkyNail.TabStop = false;
+			// 
+			// panel4
+			// 
+			this.panel4.Controls.Add(this.buttonBack);
+			this.panel4.Controls.Add(this.buttonOK);
+			this.panel4.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.panel4.Location = new System.Drawing.Point(0, 395);
+			this.panel4.Name = "panel4";
+			this.panel4.Size = new System.Drawing.Size(304, 39);
+			this.panel4.TabIndex = 4;
+			// 
+			// buttonBack
+			// 
+			this.buttonBack.BackgroundImage = global::QuataNor.Properties.Resources.ButtonBack;
+			this.buttonBack.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.buttonBack.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.buttonBack.Location = new System.Drawing.Point(227, 3);
+			this.buttonBack.Name = "buttonBack";
+			this.buttonBack.Size = new System.Drawing.Size(73, 32);
+			this.buttonBack.TabIndex = 1;
+			this.buttonBack.UseVisualStyleBackColor = true;
+			this.buttonBack.Click += new System.EventHandler(this.buttonBack_Click);
+			// 
+			// buttonOK
+			// 
+			this.buttonOK.BackgroundImage = global::QuataNor.Properties.Resources.ButtonOK;
+			this.buttonOK.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+			this.buttonOK.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+			this.buttonOK.Location = new System.Drawing.Point(4, 3);
+			this.buttonOK.Name = "buttonOK";
+			this.buttonOK.Size = new System.Drawing.Size(73, 32);
+			this.buttonOK.TabIndex = 0;
+			this.buttonOK.UseVisualStyleBackColor = true;
+			this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
+			// 
+			// UserControl_LeftEnrollmentDone
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.BackColor = System.Drawing.Color.Transparent;
+			this.Controls.Add(this.panel4);
+			this.Controls.Add(this.panel2);
+			this.Controls.Add(this.panel1);
+			this.Name = "UserControl_LeftEnrollmentDone";
+			this.Controls.SetChildIndex(this.panel1, 0);
+			this.Controls.SetChildIndex(this.panel2, 0);
+			this.Controls.SetChildIndex(this.panel4, 0);
+			this.Controls.SetChildIndex(this.labelCaption, 0);
+			this.Controls.SetChildIndex(this.labelLineTop1, 0);
+			this.Controls.SetChildIndex(this.labelLineTop2, 0);
+			this.panel2.ResumeLayout(false);
+			this.panel1.ResumeLayout(false);
+			this.panel4.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)(this.pinkyBandage)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.ringBandage)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.middleBandage)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.indexBandage)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.indexNail)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.middleNail)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.ringNail)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.pinkyNail)).EndInit();
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+		private System.ComponentModel.IContainer components;
+		private System.Windows.Forms.Panel panel2;
+		private System.Windows.Forms.Label label2;
+		private System.Windows.Forms.Panel panel1;
+		private System.Windows.Forms.Panel panel4;
+		private System.Windows.Forms.Button buttonOK;
+		private System.Windows.Forms.Button buttonBack;
+		private FingerBandaged pinkyBandage;
+		private FingerBandaged ringBandage;
+		private FingerBandaged middleBandage;
+		private FingerBandaged indexBandage;
+		private FingerNailEnrolled indexNail;
+		private FingerNailEnrolled middleNail;
+		private FingerNailEnrolled ringNail;
+		private FingerNailEnrolled pinkyNail;
+	}
+}
