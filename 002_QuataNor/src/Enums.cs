@@ -62,6 +62,7 @@ public enum User_DB_fields
 public enum Product_info_type
 {
   terminal_packaged_serial_number = 1,
+  terminal_packaged_comm_name = 2,
 }
 
 public enum Terminal_settings_type

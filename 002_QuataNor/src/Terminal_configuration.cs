@@ -1077,6 +1077,83 @@ public partial class Transaction_log_status : TBase
 [Serializable]
 public partial class Transaction_log_DB_record : TBase
 {
+  private Date_time _date_time;
+  private Transaction_log_action_code _action;
+  private int _action_status;
+  private string _userid_csn;
+  private string _first_name;
+  private string _name;
+
+  public Isset __isset;
+  [Serializable]  public struct Isset {
+    public bool date_time;
+    public bool action;
+    public bool action_status;
+    public bool userid_csn;
+    public bool first_name;
+    public bool name;
+  }
+
+  public Date_time Date_time {
+    get {
+      return _date_time;
+    }
+    set {
+      __isset.date_time = true;
+      this._date_time = value;
+    }
+  }
+
+  public Transaction_log_action_code Action {
+    get {
+      return _action;
+    }
+    set {
+      __isset.action = true;
+      this._action = value;
+    }
+  }
+
+  public int Action_status {
+    get {
+      return _action_status;
+    }
+    set {
+      __isset.action_status = true;
+      this._action_status = value;
+    }
+  }
+
+  public string Userid_csn {
+    get {
+      return _userid_csn;
+    }
+    set {
+      __isset.userid_csn = true;
+      this._userid_csn = value;
+    }
+  }
+
+  public string First_name {
+    get {
+      return _first_name;
+    }
+    set {
+      __isset.first_name = true;
+      this._first_name = value;
+    }
+  }
+
+  public string Name {
+    get {
+      return _name;
+    }
+    set {
+      __isset.name = true;
+      this._name = value;
+    }
+  }
+
   public Transaction_log_DB_record() {
   }
 
@@ -1095,6 +1172,49 @@ public partial class Transaction_log_DB_record : TBase
         }
         switch (field.ID)
         {
+          case 1:
+            if (field.Type == TType.Struct) {
+              Date_time = new Date_time();
+              Date_time.Read(iprot);
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 2:
+            if (field.Type == TType.I32) {
+              Action = (Transaction_log_action_code)iprot.ReadI32();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 3:
+            if (field.Type == TType.I32) {
+              Action_status = iprot.ReadI32();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 4:
+            if (field.Type == TType.String) {
+              Userid_csn = iprot.ReadString();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 5:
+            if (field.Type == TType.String) {
+              First_name = iprot.ReadString();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
+          case 6:
+            if (field.Type == TType.String) {
+              Name = iprot.ReadString();
+            } else { 
+              TProtocolUtil.Skip(iprot, field.Type);
+            }
+            break;
           default: 
             TProtocolUtil.Skip(iprot, field.Type);
             break;
@@ -1115,6 +1235,55 @@ public partial class Transaction_log_DB_record : TBase
     {
       TStruct struc = new TStruct("Transaction_log_DB_record");
       oprot.WriteStructBegin(struc);
+      TField field = new TField();
+      if (Date_time != null && __isset.date_time) {
+        field.Name = "date_time";
+        field.Type = TType.Struct;
+        field.ID = 1;
+        oprot.WriteFieldBegin(field);
+        Date_time.Write(oprot);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.action) {
+        field.Name = "action";
+        field.Type = TType.I32;
+        field.ID = 2;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32((int)Action);
+        oprot.WriteFieldEnd();
+      }
+      if (__isset.action_status) {
+        field.Name = "action_status";
+        field.Type = TType.I32;
+        field.ID = 3;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteI32(Action_status);
+        oprot.WriteFieldEnd();
+      }
+      if (Userid_csn != null && __isset.userid_csn) {
+        field.Name = "userid_csn";
+        field.Type = TType.String;
+        field.ID = 4;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteString(Userid_csn);
+        oprot.WriteFieldEnd();
+      }
+      if (First_name != null && __isset.first_name) {
+        field.Name = "first_name";
+        field.Type = TType.String;
+        field.ID = 5;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteString(First_name);
+        oprot.WriteFieldEnd();
+      }
+      if (Name != null && __isset.name) {
+        field.Name = "name";
+        field.Type = TType.String;
+        field.ID = 6;
+        oprot.WriteFieldBegin(field);
+        oprot.WriteString(Name);
+        oprot.WriteFieldEnd();
+      }
       oprot.WriteFieldStop();
       oprot.WriteStructEnd();
     }

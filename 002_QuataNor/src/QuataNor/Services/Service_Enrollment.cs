@@ -1200,6 +1200,15 @@ namespace QuataNor.Services
 
         public static void TraceTemplates(string fileName, List<Biofinger_consolidation_status> consolidation_status, List<User_templates> list, bool bCreateFile)
         {
+            List<string> lines = new List<string>();
+            if (consolidation_status != null)
+                lines.Add(string.Format("Fingers consolidation status: {0}", string.Join(", ", consolidation_status)));
+            foreach (User_templates t in list ?? new List<User_templates>())
+                lines.Add(string.Format("{0} {1} {2} {3}", t.Template_number, t.Template_type, t.Finger_status, t.Template_data == null ? string.Empty : BitConverter.ToString(t.Template_data).Replace("-", "")));
+            if (bCreateFile)
+                System.IO.File.WriteAllLines(fileName, lines);
+            else
+                System.IO.File.AppendAllLines(fileName, lines);
         }
         #endregion Interface IService
     }
