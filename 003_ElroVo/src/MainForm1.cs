@@ -19,6 +19,8 @@ namespace ElroVo
             UserControl_CheckUser checkUser = new UserControl_CheckUser();
             checkUser.UpdateEnrolmentInfo();
             AddScreen("Check user", checkUser);
+            AddScreen("Collate users", new UserControl_UsersCollate());
+            AddScreen("Transaction log", new UserControl_TransactionLog());
 
             ShowScreen(checkUser);
 
@@ -98,7 +100,7 @@ namespace ElroVo
             //
             this.leftMenu.Dock = DockStyle.Left;
             this.leftMenu.Name = "leftMenu";
-            this.leftMenu.Size = new Size(218, 560);
+            this.leftMenu.Size = new Size(218, 640);
             //
             // flowLayoutPanelTop
             //
@@ -153,7 +155,7 @@ namespace ElroVo
             //
             // MainForm1
             //
-            this.ClientSize = new Size(800, 580);
+            this.ClientSize = new Size(800, 640);
             this.Controls.Add(this.panelContent);
             this.Controls.Add(this.flowLayoutPanelTop);
             this.Controls.Add(this.leftMenu);

@@ -69,7 +69,7 @@ namespace ElroVo
             {
                 string name;
                 if (_filter.IsActionActiveGetName(log.Action, out name))
-                    listViewLogs.Items.Add(new ListViewItem(new[] { log.Date_time.ToString(), name, log.Action_status.ToString(), log.Userid_csn, log.First_name, log.Name }));
+                    listViewLogs.Items.Add(new ListViewItem(new[] { string.Format("{0:0000}-{1:00}-{2:00} {3:00}:{4:00}:{5:00}", log.Date_time.Year, log.Date_time.Month, log.Date_time.Day, log.Date_time.Hour, log.Date_time.Minute, log.Date_time.Second), name, log.Action_status.ToString(), log.Userid_csn, log.First_name, log.Name }));
             }
         }
 

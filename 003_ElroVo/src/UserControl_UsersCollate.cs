@@ -157,7 +157,7 @@ namespace ElroVo
             // listViewUsers
             //
             this.listViewUsers.Columns.Add("Reference", 70);
-            this.listViewUsers.Columns.Add("Card number", 80);
+            this.listViewUsers.Columns.Add("Card number", 90);
             this.listViewUsers.Columns.Add("User ID", 80);
             this.listViewUsers.Columns.Add("First name", 90);
             this.listViewUsers.Columns.Add("Surname", 90);
@@ -172,8 +172,8 @@ namespace ElroVo
             // listViewComparison
             //
             this.listViewComparison.Columns.Add("Template", 70);
-            this.listViewComparison.Columns.Add("Reader", 190);
-            this.listViewComparison.Columns.Add("Database", 190);
+            this.listViewComparison.Columns.Add("Reader", 230);
+            this.listViewComparison.Columns.Add("Database", 230);
             this.listViewComparison.Columns.Add("Result", 80);
             this.listViewComparison.Dock = DockStyle.Bottom;
             this.listViewComparison.Name = "listViewComparison";

@@ -21,8 +21,9 @@ namespace QuataNorExample
 
             Reader_DB_record[] users =
             {
-                User("1001", "Ada", "Lovelace", 1),
-                User("1002", "Alan", "Turing", 7)
+                // The site database's user 1 (stubs/SqlServer/SiteData.txt) and a user the site doesn't know
+                User("0047111", "Anna", "Berg", Template(10, Biofinger_template_type.SafranMorpho, 0x10), Template(9, Biofinger_template_type.Wave, 0x30)),
+                User("0099991", "Zoe", "Unknown", Template(7, Biofinger_template_type.pkmat, 0x50))
             };
             string[] ids = users.Select(u => u.RecordID).ToArray();
             Reader_DB_DeletedRecords[] deleted;
@@ -59,11 +60,15 @@ namespace QuataNorExample
             return 0;
         }
 
-        static Reader_DB_record User(string id, string firstName, string name, int finger)
+        static User_templates Template(int finger, Biofinger_template_type type, int firstByte)
         {
-            byte[] template = Enumerable.Range(0, 64).Select(i => (byte)(i * finger + id.Sum(c => c))).ToArray();
-            User_templates t = new User_templates { Template_number = (sbyte)finger, Template_type = Biofinger_template_type.pkcomp, Template_data = template, Finger_status = Biofinger_status.safe };
-            return new Reader_DB_record { RecordID = id, First_name_UTF8 = firstName, Name_UTF8 = name, First_finger_nb = (sbyte)finger, Templates = new[] { t } };
+            byte[] data = Enumerable.Range(firstByte, 23).Select(i => (byte)i).ToArray();
+            return new User_templates { Template_number = (sbyte)finger, Template_type = type, Template_data = data, Finger_status = Biofinger_status.safe };
+        }
+
+        static Reader_DB_record User(string id, string firstName, string name, params User_templates[] templates)
+        {
+            return new Reader_DB_record { RecordID = id, First_name_UTF8 = firstName, Name_UTF8 = name, First_finger_nb = templates[0].Template_number, Templates = templates };
         }
     }
 }

@@ -45,7 +45,7 @@ namespace MA5GTerminal
 
         public int Port { get; private set; }
 
-        public StandInTerminal(string serialNumber)
+        private StandInTerminal(string serialNumber)
         {
             string[] info = { "MA5G-0001", serialNumber, "MA5G stand-in", "SENSOR-01", "S" + serialNumber, "SPEC-01", "LIC-" + serialNumber, "Basic", "02:00:00:00:00:01", "02:00:00:00:00:02", "02:00:00:00:00:03" };
             System.Reflection.PropertyInfo[] props = InfoProperties();
@@ -94,15 +94,15 @@ namespace MA5GTerminal
             _ranges[name] = new[] { min, max };
         }
 
-        private DateTime Now()
+        private Date_time Clock()
         {
-            return DateTime.Now + _clockOffset;
+            DateTime now = DateTime.Now + _clockOffset;
+            return new Date_time { Year = (short)now.Year, Month = (short)now.Month, Day = (short)now.Day, Hour = (short)now.Hour, Minute = (short)now.Minute, Second = (short)now.Second };
         }
 
         private void Log(Transaction_log_action_code action, string id, User_DB_record user)
         {
-            DateTime now = Now();
-            _log.Add(new Transaction_log_DB_record { Date_time = new Date_time { Year = (short)now.Year, Month = (short)now.Month, Day = (short)now.Day, Hour = (short)now.Hour, Minute = (short)now.Minute, Second = (short)now.Second },
+            _log.Add(new Transaction_log_DB_record { Date_time = Clock(),
                 Action = action, Action_status = 0, Userid_csn = id, First_name = user == null ? null : user.First_name_UTF8, Name = user == null ? null : user.Name_UTF8 });
         }
 
@@ -133,19 +133,14 @@ namespace MA5GTerminal
 
         public string external_db_get_id() => _dbId;
 
-        public void terminal_reboot()
-        {
-            _session = Distant_session_state.closed;
-            _protocol = default(Terminal_protocol);
-        }
+        // A reboot ends the distant session.
+        public void terminal_reboot() => _session = Distant_session_state.closed;
 
         public Terminal_configuration terminal_get_configuration(Terminal_configuration_type config_type)
         {
             if (config_type.Settings_type != Terminal_settings_type.date_time)
                 throw new Generic_error();
-            DateTime now = Now();
-            Date_time date = new Date_time { Year = (short)now.Year, Month = (short)now.Month, Day = (short)now.Day, Hour = (short)now.Hour, Minute = (short)now.Minute, Second = (short)now.Second };
-            return new Terminal_configuration { Date_time_settings = new Date_time_settings { Date_time = date } };
+            return new Terminal_configuration { Date_time_settings = new Date_time_settings { Date_time = Clock() } };
         }
 
         public void terminal_set_configuration(Terminal_configuration config)
