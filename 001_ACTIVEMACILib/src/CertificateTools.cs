@@ -38,8 +38,10 @@ namespace ACTIVE_MACILib
             }
         }
 
+        // No path in the registry reads as a missing file.
         internal static byte[] ReadBinaryFile(string path)
         {
+            if (path == null) throw new FileNotFoundException();
             return File.ReadAllBytes(path);
         }
 

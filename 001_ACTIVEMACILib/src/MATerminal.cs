@@ -1010,19 +1010,20 @@ namespace ACTIVE_MACILib
                     }
                 }
 
-                // After any failure, every record of the batch is removed by ID so that the add is
-                // all-or-nothing. Errors during this cleanup are ignored so that the original
-                // status is returned.
+                // After any failure, the records this batch added (status MA_OK) are removed by ID
+                // so that the add is all-or-nothing; records that were there before stay. Errors
+                // during this cleanup are ignored so that the original status is returned.
                 if (STATUS != Convert.ToInt16(MAERROR.ILVOK))
                 {
                     try
                     {
                         StringVector recordIDs = new StringVector();
                         
-                        RecordSetIterator iterator = recordSetToAdd.Iterator();
+                        StatusSetIterator iterator = statusSetAddUsers.Iterator();
                         while (iterator.HasNext())
                         {
-                            recordIDs.Add(iterator.Next().GetRecordId());
+                            Status added = iterator.Next();
+                            if (added.GetValue() == StatusValue.MA_OK) recordIDs.Add(added.GetIdentifier());
                         }
 
                         dbProxy.RemoveUsers(recordIDs);

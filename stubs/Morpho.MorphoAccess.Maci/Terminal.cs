@@ -76,7 +76,7 @@ namespace Morpho.MorphoAccess.Maci {
   }
   public interface ITerminal { void FactoryReset(FactoryResetSettings[] settings); IEnumerable<TerminalPeripheral> GetPeripherals(); }
   public partial class Terminal : ITerminal {
-    uint mTimeout;
+    uint mTimeout = 5000; // an SDK connection comes with a working default timeout
     IDictionary<string, string> mInfo; // identity read on Connect and RetrieveVersion
     internal TerminalState State;
     internal TerminalState Connected => State ?? throw new NotConnectedException();

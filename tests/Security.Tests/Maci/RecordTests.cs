@@ -115,6 +115,25 @@ namespace Security.Tests.Maci
         }
 
         [Fact]
+        public void AddSeveralRecords_FailedBatchKeepsTheRecordThatWasThere()
+        {
+            var db = Database(1);
+            var terminal = Terminals.Connect(12210);
+            short status = 0, id = 1;
+            int index = 0, stop = 5;
+            Assert.Equal(Terminals.OK, terminal.CreateDB(db, 1000));
+            Assert.Equal(Terminals.OK, terminal.AddRecord(db, Person("alice", "Alice", "B1"), ref status, ref index, 1000));
+            db.AddRecord(Person("erin", "Erin", "B2"));
+            db.AddRecord(Person("alice", "Alice", "B1"));
+            Assert.Equal((short)MAERROR.INVALID_USER_ID, terminal.AddSeveralRecords(db, 0, ref stop, 1000));
+            Assert.Equal((short)MAERROR.USER_NOT_FOUND, terminal.FindUser(1, 0, 0, "erin", ref index, 1000));
+            string user = "alice";
+            object raw = null;
+            Assert.Equal(Terminals.OK, terminal.GetBaseRecord(ref id, ref user, ref raw, 1000));
+            Assert.Equal(new byte[] { 0x04, 5, 0, (byte)'a', (byte)'l', (byte)'i', (byte)'c', (byte)'e', 0x14, 5, 0, (byte)'A' }, ((byte[])raw).Take(12));
+        }
+
+        [Fact]
         public void RecordWithoutFinger_IsRefusedByTheDatabase()
         {
             var record = new MARecord();
@@ -175,6 +194,19 @@ namespace Security.Tests.Maci
             Assert.Equal(0, result);
             Assert.Equal(Terminals.OK, terminal.Authenticate(Person("u1", "", ""), 5, 0, ref result, 5000, 1000, 5000));
             Assert.Equal(1, result);
+        }
+
+        [Fact]
+        public void EnrolAndExport_OnTheVeinTerminalReturnsThePk()
+        {
+            var terminal = Terminals.Connect(12211, "127.0.0.3");
+            Assert.Equal(Terminals.OK, terminal.CreateDB(Database(1), 1000));
+            var carol = new MARecord();
+            carol.SetParam("RECORDID", "u3");
+            short status = -1, pk1 = 0, pk2 = 0;
+            int index = -1;
+            Assert.Equal(Terminals.OK, terminal.EnrolAndExport(carol, 1, 0, 1, 1, 1, ref status, ref index, ref pk1, ref pk2, 5000, 1000));
+            Assert.Equal(new short[] { 0, 0, 32 }, new[] { status, (short)index, pk1 });
         }
 
         [Fact]

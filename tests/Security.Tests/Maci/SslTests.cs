@@ -57,5 +57,15 @@ namespace Security.Tests.Maci
                 Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\ACTIVE_MACILib", false);
             }
         }
+
+        [Fact]
+        public void InitSSL_WithoutCertificateFileInTheRegistryFails()
+        {
+            Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\ACTIVE_MACILib", false);
+            var terminal = Terminals.Connect(12102);
+            int mode = terminal.getComMode();
+            Assert.Equal(-1, terminal.initSSL(KEY));
+            Assert.Equal(mode, terminal.getComMode());
+        }
     }
 }
