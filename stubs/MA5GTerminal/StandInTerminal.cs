@@ -299,9 +299,8 @@ namespace MA5GTerminal
                     throw new Generic_error();
                 record.Templates = templates;
                 _users[user_id_UTF8] = record;
-            }
-            if (final.Success)
                 Log(Transaction_log_action_code.Add_user, user_id_UTF8, record);
+            }
             int quality = qualities.Count == 0 ? 0 : (int)qualities.Average(q => q);
             return new Biofinger_enroll_operation_reply { Final_result = final, Cb_capture_quality = quality, Cb_live_quality = quality };
         }

@@ -109,6 +109,17 @@ namespace Security.Tests.Services
             Assert.Equal(new[] { "u2" }, ids);
         }
 
+        [Fact]
+        public void GetUsers_WithoutTheTemplatesField_ReturnsNoTemplates()
+        {
+            Assert.True(Service.COM_UserDB_DeleteAllRecords(out Error), Error);
+            Assert.Equal(0, SetUsers(User("Q2-3001", "One", 11), User("Q2-3003", "Three", 13), User("Q2-3005", "Five", 15)));
+            Reader_DB_record[] records;
+            Assert.True(Service.COM_UserDB_GetUsers(out records, out Error, new[] { "Q2-3003" }, new[] { User_DB_fields.Name_utf8, User_DB_fields.First_name_utf8 }), Error);
+            Reader_DB_record r = Assert.Single(records);
+            Assert.Equal(new object[] { "Q2-3003", "Three", "FThree", null }, new object[] { r.RecordID, r.Name_UTF8, r.First_name_UTF8, r.Templates });
+        }
+
         [Theory]
         [InlineData("empty id", -2)]
         [InlineData("duplicated record", -20051)]

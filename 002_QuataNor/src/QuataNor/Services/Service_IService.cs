@@ -211,7 +211,7 @@ namespace QuataNor.Services
                 readerRecord.Second_finger_nb = record.Second_finger_nb;
                 readerRecord.Second_finger_qual = record.Second_finger_qual;
                 readerRecord.Specific_relay_duration_in_sec = record.Specific_relay_duration_in_sec;
-                readerRecord.Templates = record.Templates.ToArray();
+                readerRecord.Templates = record.Templates != null ? record.Templates.ToArray() : null;
                 readerRecord.Third_finger_nb = record.Third_finger_nb;
                 readerRecord.Third_finger_qual = record.Third_finger_qual;
                 readerRecord.User_card_sn = record.User_card_sn;
