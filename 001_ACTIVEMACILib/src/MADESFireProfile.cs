@@ -182,8 +182,9 @@ namespace ACTIVE_MACILib
                 // Plain string comparison: "1" and "01" count as different files.
                 if (id == FileID)
                 {
-                    input.SetFileParameters(FileID, CommSettings,
-                        AccessRight, Data);
+                    if (!input.SetFileParameters(FileID, CommSettings,
+                        AccessRight, Data))
+                        MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG);
                     return;
                 }
             }
@@ -193,8 +194,7 @@ namespace ACTIVE_MACILib
                 MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG);
 
             input = new MADESFireFile();
-            input.SetFileParameters(FileID, CommSettings, AccessRight, Data);
-            if (input == null)
+            if (input == null || !input.SetFileParameters(FileID, CommSettings, AccessRight, Data))
                 MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG);
 
             m_Files.Add(input);

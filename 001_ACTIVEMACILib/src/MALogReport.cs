@@ -95,7 +95,7 @@ namespace ACTIVE_MACILib
                 {
                     Value = this.mCurrentLine;
                 }
-                else if (ParamName.Equals("NBLINES"))
+                else if (ParamName.Equals("NBLINES") || ParamName.Equals("NBRLINES"))
                 {
                     Value = this.mNbrLines;
                 }
@@ -107,7 +107,7 @@ namespace ACTIVE_MACILib
                 {
                     Value = this.mLogdbState;
                 }
-                else if (ParamName.Equals("VERSION"))
+                else if (ParamName.Equals("VERSION") || ParamName.Equals("LOGVERSION"))
                 {
                     Value = this.mVersion;
                 }
@@ -157,7 +157,7 @@ namespace ACTIVE_MACILib
                     // 70000 or -1 throws an OverflowException, which is caught below.
                     this.mCurrentLine = Convert.ToUInt16(Value);
                 }
-                else if (UserParamName.Equals("NBRLINES"))
+                else if (UserParamName.Equals("NBRLINES") || UserParamName.Equals("NBLINES"))
                 {
                    this.mNbrLines = Convert.ToUInt16(Value);
                 }
@@ -169,7 +169,7 @@ namespace ACTIVE_MACILib
                 {
                     this.mLogdbState = Convert.ToUInt16(Value);
                 }
-                else if (UserParamName.Equals("LOGVERSION"))
+                else if (UserParamName.Equals("LOGVERSION") || UserParamName.Equals("VERSION"))
                 {
                     this.mVersion = Convert.ToUInt16(Value);
                 }

@@ -196,6 +196,10 @@ namespace ACTIVE_MACILib
         /// </summary>
         public void AddFinger(object PK, short Position)
         {
+            if (PK == null)
+            {
+                MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+            }
             byte[] bytes;
             try
             {

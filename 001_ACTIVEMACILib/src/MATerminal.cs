@@ -1826,11 +1826,18 @@ namespace ACTIVE_MACILib
                 return connectionStatus;
             }
 
-            // The session is opened only around this command. If SendCommand throws, the close is
-            // skipped.
+            // The session is opened only around this command, and closed even if SendCommand
+            // throws.
             mTerminal.OpenDistantSession();
-            ByteVector response = mTerminal.SendCommand(command);
-            mTerminal.CloseDistantSession();
+            ByteVector response;
+            try
+            {
+                response = mTerminal.SendCommand(command);
+            }
+            finally
+            {
+                mTerminal.CloseDistantSession();
+            }
 
             byte[] response_array = response.ToArray();
 
@@ -2206,7 +2213,7 @@ namespace ACTIVE_MACILib
                     BioManager bioMgr = mTerminal.CreateBioManager();
                     bioMgr.SetBioPresenceDetectionMode(ExportPKOption);
 
-                    enrollmentResult = bioMgr.Enroll(fullRecord, format, BioDataFormat.BIO_TEMPLATE, Convert.ToUInt32(ExportPK), Convert.ToUInt32(nbfinger), Convert.ToUInt32(DBId), timeOutInSeconds);
+                    enrollmentResult = bioMgr.Enroll(fullRecord, format, ExportPKFormat, Convert.ToUInt32(ExportPK), Convert.ToUInt32(nbfinger), Convert.ToUInt32(DBId), timeOutInSeconds);
                 }
                 catch (MaciArgumentException)
                 {
@@ -2284,7 +2291,7 @@ namespace ACTIVE_MACILib
             {
                 BioManager bioMgr = mTerminal.CreateBioManager();
                 bioMgr.SetBioPresenceDetectionMode(ExportPKOption);
-                acquisitionResult = bioMgr.Acquire(BioDataFormat.BIO_TEMPLATE, Convert.ToUInt32(ExportPK), Convert.ToUInt32(nbfinger), enrollmentType, timeOutInSeconds);
+                acquisitionResult = bioMgr.Acquire(ExportPKFormat, Convert.ToUInt32(ExportPK), Convert.ToUInt32(nbfinger), enrollmentType, timeOutInSeconds);
             }
             catch (MaciArgumentException)
             {
@@ -2714,7 +2721,7 @@ namespace ACTIVE_MACILib
 
         /// <summary>
         /// This maps MACI exceptions to legacy error codes. Connection failures become
-        /// NO_CONNECTION, transport timeouts become BAD_RESPONSE_SIZE, and other terminal errors go
+        /// NO_CONNECTION and make the next call connect again, transport timeouts become BAD_RESPONSE_SIZE, and other terminal errors go
         /// through ConvertStatusValueToShort with NO_CONNECTION as the default.
         /// </summary>
         short GenericMaciCatchBlock(Func<short> action, short defaultValue)
@@ -2731,10 +2738,12 @@ namespace ACTIVE_MACILib
             }
             catch (NotConnectedException)
             {
+                mIsConnected = false;
                 return Convert.ToInt16(MAERROR.NO_CONNECTION);
             }
             catch (ConnectionFailedException)
             {
+                mIsConnected = false;
                 return Convert.ToInt16(MAERROR.NO_CONNECTION);
             }
             catch (CommunicationTimeoutException)
@@ -2812,8 +2821,15 @@ namespace ACTIVE_MACILib
             }
 
             mTerminal.OpenDistantSession();
-            ByteVector response = mTerminal.SendCommand(command);
-            mTerminal.CloseDistantSession();
+            ByteVector response;
+            try
+            {
+                response = mTerminal.SendCommand(command);
+            }
+            finally
+            {
+                mTerminal.CloseDistantSession();
+            }
 
             byte[] response_array = response.ToArray();
 
@@ -3459,8 +3475,15 @@ namespace ACTIVE_MACILib
             }
 
             mTerminal.OpenDistantSession();
-            ByteVector response = mTerminal.SendCommand(command);
-            mTerminal.CloseDistantSession();
+            ByteVector response;
+            try
+            {
+                response = mTerminal.SendCommand(command);
+            }
+            finally
+            {
+                mTerminal.CloseDistantSession();
+            }
             
             byte[] response_array = response.ToArray();
 
@@ -4439,9 +4462,11 @@ namespace ACTIVE_MACILib
                 }
 
                 var file = Encoding.ASCII.GetString(fileBytes.ToArray());
-                System.IO.StreamWriter fs = new System.IO.StreamWriter(RegPath, false, Encoding.ASCII);
-                fs.Write(file);
-                fs.Close();
+                using (System.IO.StreamWriter fs = new System.IO.StreamWriter(RegPath, false, Encoding.ASCII))
+                {
+                    fs.Write(file);
+                    fs.Close();
+                }
                 return Convert.ToInt16(MAERROR.ILVOK);
             }
             catch (InvalidEntryException)

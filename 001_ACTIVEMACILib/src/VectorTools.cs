@@ -27,7 +27,7 @@ namespace ACTIVE_MACILib
             vec.CopyTo(vecbuf);
             for (int i = 0; i < vec.Count; i++)
             {
-                byte[] buffer = new byte[vecbuf[i].Capacity];
+                byte[] buffer = new byte[vecbuf[i].Count];
                 vecbuf[i].CopyTo(buffer);
                 resbuf[i] = buffer;
             }

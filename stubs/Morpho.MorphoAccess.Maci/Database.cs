@@ -153,8 +153,6 @@ namespace Morpho.MorphoAccess.Maci {
       if (nbFinger < 1 || nbFinger > 2) throw new MaciArgumentException(StatusValue.MA_INVALID_IN_PARAM);
       return s.Sensor = Enumerable.Range(0, (int)nbFinger).Select(n => Finger(id, (uint)n)).ToList();
     }
-    // A finger-vein terminal exports its templates in the combined template-and-PK format.
-    BioDataFormat Exported(BioDataFormat fmt, uint exportPk) => s.Type == TerminalType.MA_VP_R110 && exportPk != 0 ? BioDataFormat.BIO_TEMPLATE_AND_PK : fmt;
     List<ByteVector> Presented() => s.Sensor.Count > 0 ? s.Sensor : throw new OperationTimeoutException(StatusValue.MA_TIMEOUT);
     public VerificationResult Verify(Record r, uint threshold, ReturnMatchingScore score, uint timeoutSec) {
       bool ok = r.Matches(Presented());
@@ -172,7 +170,7 @@ namespace Morpho.MorphoAccess.Maci {
     }
     public EnrollmentResult Enroll(Record r, DatabaseFormat f, BioDataFormat fmt, uint exportPk, uint nbFinger, uint dbId, uint timeoutSec) {
       var d = s.Db(dbId);
-      foreach (var t in Place(r.GetRecordId(), nbFinger)) r.AddBioData(new BioData(t, BioDataType.BIO_DATA_TYPE_MINUTIAE, Exported(fmt, exportPk)));
+      foreach (var t in Place(r.GetRecordId(), nbFinger)) r.AddBioData(new BioData(t, BioDataType.BIO_DATA_TYPE_MINUTIAE, fmt));
       var st = d.Add(r);
       if (st != StatusValue.MA_OK) throw new BiometricException(st);
       s.AccessLog("ENROL", r.GetRecordId());
@@ -180,7 +178,7 @@ namespace Morpho.MorphoAccess.Maci {
     }
     public AcquisitionResult Acquire(BioDataFormat fmt, uint exportPk, uint nbFinger, EnrollmentType t, uint timeoutSec) {
       var r = new Record();
-      foreach (var b in Place("acquisition " + ++s.Acquisitions, nbFinger)) r.AddBioData(new BioData(b, BioDataType.BIO_DATA_TYPE_MINUTIAE, Exported(fmt, exportPk)));
+      foreach (var b in Place("acquisition " + ++s.Acquisitions, nbFinger)) r.AddBioData(new BioData(b, BioDataType.BIO_DATA_TYPE_MINUTIAE, fmt));
       return new AcquisitionResult { Rec = r };
     }
   }

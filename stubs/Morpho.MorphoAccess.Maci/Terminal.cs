@@ -101,6 +101,7 @@ namespace Morpho.MorphoAccess.Maci {
       var s = Connected;
       s.SessionOpen = false; s.Sensor.Clear();
       s.Descriptors["BOOT_COUNT"] = (int.Parse(s.Descriptors["BOOT_COUNT"]) + 1).ToString();
+      State = null; // the reboot ends the connection
     }
     public void RetrieveVersion() { mInfo = new Dictionary<string, string>(Connected.Descriptors); }
     public void OpenDistantSession() {

@@ -42,6 +42,8 @@ namespace Security.Tests.Maci
             Assert.Equal((ushort)1000, Param(report, "NBLINES"));
             Assert.Equal((ushort)64, Param(report, "LINESIZE"));
             Assert.Equal((byte)1, Param(report, "LOGENABLED"));
+            report.SetParam("NBLINES", 500);
+            Assert.Equal((ushort)500, Param(report, "NBLINES"));
 
             var logs = new MALogs();
             Assert.Equal(Terminals.OK, terminal.RetrieveLogs(0, logs, 1000, 0));
@@ -216,6 +218,8 @@ namespace Security.Tests.Maci
             var read = Profile("A1B2C3", 0x1234, new byte[0]);
             Assert.Equal(Terminals.OK, terminal.ReadCard(Card(read), 1000));
             Assert.Equal("badge 42", Encoding.ASCII.GetString(FileData(read)));
+            Assert.Throws<ArgumentException>(() => read.AddFile("1", 0, 0x1234, "badge 43"));
+            Assert.Throws<ArgumentException>(() => read.AddFile("2", 0, 0x1234, "badge 43"));
 
             Assert.Equal(Terminals.OK, terminal.EraseCard(Card(read), 0, 1000));
             var blank = Profile("A1B2C3", 0x1234, new byte[0]);

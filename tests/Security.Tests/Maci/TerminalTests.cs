@@ -101,6 +101,8 @@ namespace Security.Tests.Maci
             var terminal = Terminals.Connect(12008);
             Assert.Equal(Terminals.OK, terminal.OpenDistantSession(1000));
             Assert.Equal(Terminals.OK, terminal.Reboot(1000));
+            Assert.Equal((short)MAERROR.NO_CONNECTION, terminal.Ping(1000));
+            Assert.Equal(Terminals.OK, terminal.Ping(1000));
             Assert.Equal("1", Terminals.Param(terminal, "BOOT_COUNT"));
             Assert.Equal((short)MAERROR.WAIT_BIO, terminal.CloseDistantSession(1000));
         }
