@@ -66,6 +66,14 @@ namespace Security.Tests.Services
             Assert.True(Service.Reconnect(out Error), Error);
             Assert.True(Service.Terminal_GetFirmwareVersion(out version, out Error), Error);
             Assert.Equal("1.4.2", version);
+
+            // disposing the service closes its connection, so the next client is served
+            Service.Dispose();
+            var next = new Service();
+            next.SetConnectionData("127.0.0.1", Port, 1000);
+            Assert.True(next.Connect(out Error), Error);
+            Assert.True(next.Terminal_GetFirmwareVersion(out version, out Error), Error);
+            next.Disconnect();
         }
 
         [Fact]
@@ -242,7 +250,9 @@ namespace Security.Tests.Services
 
     public class EnrolmentTests : TerminalTest
     {
-        public EnrolmentTests(TerminalFixture fixture) : base(fixture) { }
+        readonly TerminalFixture Fixture;
+
+        public EnrolmentTests(TerminalFixture fixture) : base(fixture) { Fixture = fixture; }
 
         [Fact]
         public void COM_Enroll_ReturnsTheFingersTemplatesAndStoresTheUserWhenAsked()
@@ -254,6 +264,9 @@ namespace Security.Tests.Services
             Reader_DB_record[] records;
             Assert.True(Service.COM_UserDB_GetUsers(out records, out Error, new[] { "E1" }, new[] { User_DB_fields.Name_utf8, User_DB_fields.Templates }), Error);
             Assert.Equal(reply.Fp_templates.Select(t => t.Template_data), records.Single().Templates.Select(t => t.Template_data));
+            // the second finger is an ordinary finger, not the duress finger
+            var stored = (Dictionary<string, User_DB_record>)typeof(StandInTerminal).GetField("_users", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Fixture.Terminal);
+            Assert.Equal(0, stored["E1"].Duress_finger_index);
 
             Reader_DB_EnrollReply again;
             Assert.True(Service.COM_Enroll(out again, out Error, Enrollment_type.transfer, "E2", "Name", "First", enumFinger.LeftRing, enumFinger.None, 1, true, 10, Biofinger_template_type.pkcomp), Error);

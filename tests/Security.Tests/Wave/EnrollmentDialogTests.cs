@@ -65,6 +65,14 @@ namespace Security.Tests.Wave
                 Assert.Equal(FingerStatus.Amputated, reply.Templates[1].FingerStatus);
                 Assert.All(reply.Templates.Skip(4), t => Assert.Equal(FingerStatus.None, t.FingerStatus));
                 service.Disconnect();
+
+                // without the terminal the left page resets the hand and reports the failure
+                var page = new UserControl_LeftEnrollment();
+                bool? done = null;
+                page.OnEnrollmentDone += success => done = success;
+                page.ActivateControl(false);
+                for (int i = 0; i < 500 && done == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                Assert.False(done);
             }
             finally
             {

@@ -42,6 +42,7 @@ namespace QuataNor.Services
 
         public void Dispose()
         {
+            Disconnect();
             GC.SuppressFinalize(this);
         }
 
@@ -53,6 +54,7 @@ namespace QuataNor.Services
             _strHost = strHost;
             _iPort = iPort;
             _iTimeoutInMilliseconds = iTimeoutInMilliseconds;
+            Disconnect();
             _socket = new TSocket(strHost, iPort);
             _socket.Timeout = _iTimeoutInMilliseconds;
         }

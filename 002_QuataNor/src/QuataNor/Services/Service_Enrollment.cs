@@ -939,7 +939,7 @@ namespace QuataNor.Services
             userDB.First_finger_nb = (sbyte)firstFinger;
 
             userDB.Second_finger_nb = (sbyte)secondFinger;
-            userDB.Duress_finger_index = (sbyte)secondFinger;
+            userDB.Duress_finger_index = 0;
             userDB.Access_rule = Private_Enroll_MakeAccessRule(faceAuth);
 
             Biofinger_enroll_optional_param optionalParam = new Biofinger_enroll_optional_param();
@@ -961,8 +961,9 @@ namespace QuataNor.Services
                 return false;
             }
 
-            if (reply != null)
+            if (reply != null && reply.Final_result != null)
                 return reply.Final_result.Success;
+            strError = "Enrolment unsuccessful";
             return false;
         }
 

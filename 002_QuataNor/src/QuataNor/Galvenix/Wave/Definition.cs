@@ -281,9 +281,13 @@ namespace QuataNor.Galvenix.Wave
 
             for (int i = 0; i < byteData.Length; )
             {
-                // Read size of template:
+                // Read size of template; a record holds at least its Info byte:
+                if (i + 1 >= byteData.Length)
+                    return false;
                 uTemplateSize = (ushort)((byteData[i] << 8) & 0xFF00);
                 uTemplateSize |= byteData[i + 1];
+                if (uTemplateSize == 0)
+                    return false;
 
                 // Jump to next template:
                 i = i + uTemplateSize + 2;

@@ -80,7 +80,8 @@ namespace QuataNor.Galvenix.Wave
 		{
 			// Any missing part of the reply, or an empty template list, resets the right hand to
 			// its state before enrolment instead of keeping partial templates.
-			if (_reply == null || _reply.Final_result == null || _reply.Final_result.Fp_templates == null || _reply.Final_result.Fp_templates.Count < 1)
+			bool bSuccess = !(_reply == null || _reply.Final_result == null || _reply.Final_result.Fp_templates == null || _reply.Final_result.Fp_templates.Count < 1);
+			if (!bSuccess)
 			{
 				Global.EnrollmentData.BeforeEnrolRightHand();
 			}
@@ -95,9 +96,9 @@ namespace QuataNor.Galvenix.Wave
 
 			if (OnEnrollmentDone != null)
 			{
-				// The workflow is always told the step succeeded, even when enrolment failed and
-				// the hand was reset above.
-				OnEnrollmentDone(true);
+				// The workflow is told whether the step succeeded; a failed enrolment reset the hand
+				// above.
+				OnEnrollmentDone(bSuccess);
 			}
 		}
 
