@@ -146,9 +146,9 @@ namespace ElroVo
             else
             {
                 comparison.InfoSqlServer = GetInfoSqlServer(templateSqlServer);
-                // Byte-by-byte equality, so templates of different lengths never match. Reader
-                // data must be non-null here; CompareWave does not check it.
-                comparison.MatchResult = templateReader.Template_data.SequenceEqual(templateSqlServer.Template_data);
+                // Byte-by-byte equality, so templates of different lengths never match. A reader
+                // template without data never matches.
+                comparison.MatchResult = templateReader.Template_data != null && templateReader.Template_data.SequenceEqual(templateSqlServer.Template_data);
             }
             // Every call appends, so rows from earlier runs remain until Clear is called.
             Comparison.Add(comparison);
@@ -162,6 +162,10 @@ namespace ElroVo
 
         private string GetInfoReader(User_templates t)
         {
+            if (t.Template_data == null)
+            {
+                return "Reader (not available)";
+            }
             return string.Format("Reader: ({0}, size {1})", t.Template_type.ToString(), t.Template_data.Length);
         }
 

@@ -129,9 +129,11 @@ namespace ElroVo
             _userID = textBoxUserID.Text;
 
             // The ID box is locked during the work so that TextChanged cannot clear the display
-            // mid-run. The Check button is disabled so the busy worker is not started twice.
+            // mid-run. The Check and compare buttons are disabled so the busy worker is not
+            // started twice.
             textBoxUserID.ReadOnly = true;
             buttonCheck.Enabled = false;
+            buttonCompareRightHand.Enabled = false;
 
             backgroundWorker1.RunWorkerAsync();
 
@@ -849,6 +851,13 @@ namespace ElroVo
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            // An exception in the worker is a failure with its own message.
+            if (e.Error != null)
+            {
+                _bBackgroundResult = false;
+                _backgroundMessage = e.Error.Message;
+            }
+
             // Failures with an empty message are not reported.
             if (_bBackgroundResult == false && string.IsNullOrWhiteSpace(_backgroundMessage) == false)
             {
@@ -860,6 +869,7 @@ namespace ElroVo
             // Check is re-enabled here without looking at the ID box.
             textBoxUserID.ReadOnly = false;
             buttonCheck.Enabled = true;
+            buttonCompareRightHand.Enabled = true;
 
             return;
         }

@@ -756,10 +756,14 @@ namespace ElroVo
                 // Each block starts with a two-byte big-endian length; the walk must land exactly
                 // on the end of the array, e.g. 5 bytes as [0,3,a,b,c] pass, while [0,4,a,b,c]
                 // overrun and fail.
+                // A length prefix that starts on the last byte, or a block without its header
+                // byte, is rejected.
+                if (i + 1 >= byteData.Length)
+                    return false;
                 int value = ((byteData[i] << 8) & 0xFF00);
-                // When a length prefix starts on the last byte this reads one past the end, so the
-                // minimum length of 3 only covers the first block.
                 value = value | byteData[i + 1];
+                if (value == 0)
+                    return false;
                 i = i + value + 2;
                 if (i > byteData.Length)
                     return false;

@@ -46,6 +46,9 @@ namespace ElroVo.Global
             int iPos = buffer.IndexOf("{");
             while (iPos > -1)
             {
+                // Literal text before the brace is kept, as the text after the last one is.
+                if (!string.IsNullOrWhiteSpace(buffer.Substring(0, iPos)))
+                    maskItems.Add(buffer.Substring(0, iPos).Trim());
                 buffer = buffer.Substring(iPos + 1).Trim();
                 iPos = buffer.IndexOf("}");
                 // A "{" with no matching "}" invalidates the whole mask, and ToUserID then falls
@@ -98,13 +101,13 @@ namespace ElroVo.Global
                         iSign = -1;
                         buffer = buffer.Substring(1).Trim();
                         if (string.IsNullOrWhiteSpace(buffer)) return;
+                    }
 
-                        // check if we need to pad with zeros
-                        if (buffer[0] == '0')
-                        {
-                            bZeros = true;
-                            buffer = buffer.TrimStart('0');
-                        }
+                    // check if we need to pad with zeros
+                    if (buffer[0] == '0')
+                    {
+                        bZeros = true;
+                        buffer = buffer.TrimStart('0');
                     }
 
                     // get the number of digits

@@ -14,11 +14,11 @@ namespace Security.Tests.Collate
         [Fact]
         public void Compare_Wave_PairsByNumber()
         {
-            var compare = new UserCompareTemplates { RecordFromReader = Record((10, A), (9, B), (8, A)), RecordFromSqlServer = Record((9, B), (10, C)) };
+            var compare = new UserCompareTemplates { RecordFromReader = Record((10, A), (9, B), (8, A), (7, null)), RecordFromSqlServer = Record((9, B), (10, C), (7, A)) };
 
             Assert.False(compare.Compare(true, out string error));
             Assert.Equal("Some templates did not match!", error);
-            Assert.Equal(new[] { (10, false), (9, true), (8, false) }, compare.Comparison.Select(c => (c.TemplateNumber, c.MatchResult)));
+            Assert.Equal(new[] { (10, false), (9, true), (8, false), (7, false) }, compare.Comparison.Select(c => (c.TemplateNumber, c.MatchResult)));
             Assert.Equal("Database (not available)", compare.Comparison[2].InfoSqlServer);
         }
 

@@ -110,6 +110,11 @@ namespace Security.Tests.ElroVo
                 Assert.Equal(new[] { "1001", "Lovelace Ada", "3" }, new[] { "textBoxDbUserID", "textBoxDbUserName", "textBoxDbUserTemplateCount" }.Select(n => Find(screen, n).Text));
                 Assert.Equal(new[] { "Number: 1, type: pkmat, size: 21", "Number: 7, type: pkmat, size: 27", "Number: 8, type: pkmat, size: 28" }, Shown(screen, 8));
                 Assert.True(Find(screen, "buttonCompareRightHand").Visible);
+                // the compare button waits while an enrolment runs
+                Click(Find(screen, "buttonCompareRightHand"));
+                Assert.False(Find(screen, "buttonCompareRightHand").Enabled);
+                for (int i = 0; i < 500 && ((TextBox)Find(screen, "textBoxUserID")).ReadOnly; i++) { Application.DoEvents(); Thread.Sleep(10); }
+                Assert.True(Find(screen, "buttonCompareRightHand").Enabled);
 
                 check("4040");
                 Assert.Equal("User not found !", Find(screen, "labelResult").Text);
