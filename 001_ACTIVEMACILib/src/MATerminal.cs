@@ -1372,8 +1372,8 @@ namespace ACTIVE_MACILib
             try
             {
                 // The connection is opened once and reused. SetParam clears mIsConnected when the
-                // address, port, DHCP mode or host name changes, which forces a new connect on the
-                // next call.
+                // address, port, DHCP mode or host name changes, and GenericMaciCatchBlock when the
+                // connection is lost, which forces a new connect on the next call.
                 if (!mIsConnected)
                 {
                     if (mPortNumber < 0)
@@ -2721,8 +2721,9 @@ namespace ACTIVE_MACILib
 
         /// <summary>
         /// This maps MACI exceptions to legacy error codes. Connection failures become
-        /// NO_CONNECTION and make the next call connect again, transport timeouts become BAD_RESPONSE_SIZE, and other terminal errors go
-        /// through ConvertStatusValueToShort with NO_CONNECTION as the default.
+        /// NO_CONNECTION and make the next call connect again, transport timeouts become
+        /// BAD_RESPONSE_SIZE, and other terminal errors go through ConvertStatusValueToShort with
+        /// NO_CONNECTION as the default.
         /// </summary>
         short GenericMaciCatchBlock(Func<short> action, short defaultValue)
         {
