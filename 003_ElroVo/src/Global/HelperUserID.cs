@@ -47,8 +47,9 @@ namespace ElroVo.Global
             while (iPos > -1)
             {
                 // Literal text before the brace is kept, as the text after the last one is.
-                if (!string.IsNullOrWhiteSpace(buffer.Substring(0, iPos)))
-                    maskItems.Add(buffer.Substring(0, iPos).Trim());
+                string literal = buffer.Substring(0, iPos).Trim();
+                if (!string.IsNullOrWhiteSpace(literal))
+                    maskItems.Add(literal);
                 buffer = buffer.Substring(iPos + 1).Trim();
                 iPos = buffer.IndexOf("}");
                 // A "{" with no matching "}" invalidates the whole mask, and ToUserID then falls
