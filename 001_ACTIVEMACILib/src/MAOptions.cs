@@ -135,13 +135,13 @@ namespace ACTIVE_MACILib
                     default:
                         // This throw is inside the try, so the catch below turns it into a second
                         // throw with the same code. The caller still sees E_INVALIDARG.
-                        MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                        MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
                         break;
                 }
             }
             catch
             {
-                MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
             }
         }
 
@@ -160,12 +160,12 @@ namespace ACTIVE_MACILib
         /// </summary>
         public void SetAppConf(short HostCom, short Mode, int LogFile, int AdminIdent, int TimeMask)
         {
-            MACIExceptionFactory.ThrowMACIException(-2147467263, "");
+            MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_NOTIMPL, "");
         }
 
         public void SetCntlCardConf(short ReaderType, short B, short N, short C, short Mode)
         {
-            MACIExceptionFactory.ThrowMACIException(-2147467263, "");
+            MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_NOTIMPL, "");
         }
 
         public void SetDateTimeConf(string DateTime)
@@ -181,48 +181,48 @@ namespace ACTIVE_MACILib
             }
             catch
             {
-                MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
             }
         }
 
         public void SetFFDConf(short LogEvents, short SendID, int Delay, short PresDetect, short WDCId, short SecureLevel)
         {
-            MACIExceptionFactory.ThrowMACIException(-2147467263, "");
+            MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_NOTIMPL, "");
         }
 
         public void SetGUIConf(int ChangeLanguage, int DisplayHour, short WelcomeField1, short WelcomeField2, short IdleTime)
         {
-            MACIExceptionFactory.ThrowMACIException(-2147467263, "");
+            MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_NOTIMPL, "");
         }
 
         public void SetLanguageConf(short Language)
         {
-            MACIExceptionFactory.ThrowMACIException(-2147467263, "");
+            MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_NOTIMPL, "");
         }
 
         public void SetNetWorkConf(string IpAdress, string Subnet, string Gateway)
         {
-            MACIExceptionFactory.ThrowMACIException(-2147467263, "");
+            MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_NOTIMPL, "");
         }
 
         public void SetRelayConf(int Mode, int TimeOut)
         {
-            MACIExceptionFactory.ThrowMACIException(-2147467263, "");
+            MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_NOTIMPL, "");
         }
 
         public void SetSerialLinkConf(short IdPort, short speed, short databits, short stopbits, short parity, short flowcontrol, int send, short format)
         {
-            MACIExceptionFactory.ThrowMACIException(-2147467263, "");
+            MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_NOTIMPL, "");
         }
 
         public void SetWiDCConf(short ID, int Send)
         {
-            MACIExceptionFactory.ThrowMACIException(-2147467263, "");
+            MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_NOTIMPL, "");
         }
 
         public void SetWiDCOptionsConf(short FacilityCode, short DataClockLevel, int LedIn, int LedOutCardPresent)
         {
-            MACIExceptionFactory.ThrowMACIException(-2147467263, "");
+            MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_NOTIMPL, "");
         }
     }
 }

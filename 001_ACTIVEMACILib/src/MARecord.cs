@@ -152,7 +152,7 @@ namespace ACTIVE_MACILib
         {
             if (BioData == null)
             {
-                MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
             }
             byte[] bytes;
             try
@@ -161,30 +161,30 @@ namespace ACTIVE_MACILib
             }
             catch
             {
-                MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
                 return;
             }
             // A valid call replaces whatever template was already in that slot.
             if (Position < 0 || Position >= MAX_NB_BIODATA)
             {
-                MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
             }
             if (TemplateType == Convert.ToInt32(BioDataFormat.BIO_DATA_FORMAT_V2))
             {
                 if (bytes.Length > PKCOMPV2_MAXSIZE || bytes.Length < PKCOMPV2_MINSIZE)
                 {
-                    MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                    MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
                 }
             }
             if (TemplateType == Convert.ToInt32(BioDataFormat.BIO_DATA_FORMAT_V3) && bytes.Length != PKMAT_SIZE)
             {
-                MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
             }
             if (TemplateType == Convert.ToInt32(BioDataFormat.BIO_DATA_FORMAT_V4))
             {
                 if (bytes.Length > PKFVP_MAXSIZE || bytes.Length < PKFVP_MINSIZE)
                 {
-                    MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                    MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
                 }
             }
             this.mBioDataArray[(int)Position] = new KeyValuePair<int, object>(TemplateType, BioData);
@@ -198,7 +198,7 @@ namespace ACTIVE_MACILib
         {
             if (PK == null)
             {
-                MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
             }
             byte[] bytes;
             try
@@ -207,12 +207,12 @@ namespace ACTIVE_MACILib
             }
             catch
             {
-                MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
                 return;
             }
             if (Position < 0 || Position >= MAX_NB_BIODATA)
             {
-                MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
             }
             // Checked before the V2 limit, because 512 is also above 256. Any other length from
             // 257 upward is rejected.
@@ -226,7 +226,7 @@ namespace ACTIVE_MACILib
                 this.mBioDataArray[(int)Position] = new KeyValuePair<int, object>(Convert.ToInt32(BioDataFormat.BIO_DATA_FORMAT_V2), PK);
                 return;
             }
-            MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+            MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
         }
 
         /// <summary>
@@ -237,7 +237,7 @@ namespace ACTIVE_MACILib
         {
             if (FieldName.Length > MADB.MAX_FIELD_NAME_LENGTH)
             {
-                MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
             }
             try
             {
@@ -245,7 +245,7 @@ namespace ACTIVE_MACILib
             }
             catch
             {
-                MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
             }
         }
 
@@ -280,7 +280,7 @@ namespace ACTIVE_MACILib
             }
             catch
             {
-                MACIExceptionFactory.ThrowMACIException(-2147467259, "");
+                MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_FAIL, "");
                 result = new Record();
             }
             return result;
@@ -297,7 +297,7 @@ namespace ACTIVE_MACILib
 
         public void ConvertToPKMat(object PKin, ref object PKout)
         {
-            MACIExceptionFactory.ThrowMACIException(-2147467263, "");
+            MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_NOTIMPL, "");
         }
 
         /// <summary>
@@ -314,7 +314,7 @@ namespace ACTIVE_MACILib
                     // Null gives TypeCode.Empty, so a null value is rejected here.
                     if (Convert.GetTypeCode(Data) != TypeCode.String)
                     {
-                        MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                        MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
                         return new ByteVector();
                     }
                     bytes = System.Text.Encoding.GetEncoding("iso-8859-1").GetBytes(Convert.ToString(Data));
@@ -327,7 +327,7 @@ namespace ACTIVE_MACILib
                     }
                     catch
                     {
-                        MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                        MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
                         ByteVector result = new ByteVector();
                         return result;
                     }
@@ -337,7 +337,7 @@ namespace ACTIVE_MACILib
                 case TypeCode.Char:
                 case TypeCode.SByte:
                 case TypeCode.UInt16:
-                    MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                    MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
                     return new ByteVector();
 
                 case TypeCode.Boolean:
@@ -367,7 +367,7 @@ namespace ACTIVE_MACILib
             catch
             {
                 // -2147024882 is E_OUTOFMEMORY.
-                MACIExceptionFactory.ThrowMACIException(-2147024882, "");
+                MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_OUTOFMEMORY, "");
                 result2 = new ByteVector();
             }
             return result2;
@@ -385,7 +385,7 @@ namespace ACTIVE_MACILib
                     }
                     catch
                     {
-                        MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                        MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
                     }
                     return;
                 case "RECORDID":
@@ -395,7 +395,7 @@ namespace ACTIVE_MACILib
                     }
                     catch
                     {
-                        MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                        MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
                     }
                     return;
                 case "NBUSERDATA":
@@ -405,7 +405,7 @@ namespace ACTIVE_MACILib
                     }
                     catch
                     {
-                        MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                        MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
                     }
                     return;
                 case "FULLRECORD":
@@ -433,7 +433,7 @@ namespace ACTIVE_MACILib
                     }
                     catch
                     {
-                        MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                        MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
                         return;
                     }
                 }
@@ -450,14 +450,14 @@ namespace ACTIVE_MACILib
                     }
                     catch
                     {
-                        MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                        MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
                         return;
                     }
                 }
-                MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
                 return;
             }
-            MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+            MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
         }
 
         /// <summary>
@@ -468,7 +468,7 @@ namespace ACTIVE_MACILib
         {
             if (DataIndex > this.mUserDataList.Count)
             {
-                MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
             }
             try
             {
@@ -478,7 +478,7 @@ namespace ACTIVE_MACILib
             }
             catch
             {
-                MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
             }
         }
 
@@ -489,7 +489,7 @@ namespace ACTIVE_MACILib
         {
             if (Position >= MAX_NB_BIODATA)
             {
-                MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
             }
             if (Position >= 0)
             {
@@ -510,7 +510,7 @@ namespace ACTIVE_MACILib
                         }
                         catch
                         {
-                            MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                            MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
                             return;
                         }
                         // True turns duplicate-template detection off; false turns it on.
@@ -526,21 +526,21 @@ namespace ACTIVE_MACILib
                         }
                         catch
                         {
-                            MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                            MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
                             return;
                         }
                         // Null becomes an empty string through Convert.ToString, so a null record
                         // id is accepted.
                         if ((ulong)((long)recordId.Length) > MADB.MAX_USERID_SIZE)
                         {
-                            MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+                            MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
                             return;
                         }
                         this.mRecordId = recordId;
                         return;
                     }
             }
-            MACIExceptionFactory.ThrowMACIException(-2147024809, "");
+            MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
         }
     }
 }
