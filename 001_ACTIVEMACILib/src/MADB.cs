@@ -445,7 +445,7 @@ namespace ACTIVE_MACILib
                 MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.BAD_STATE_ERROR, "");
             }
             // check the validity of the arguments
-            if (DBID < 0 || DBID > 4 ||
+            if (DBID < 0 || DBID > MATerminal.MAX_DBID ||
                 NBFinger < 0 || NBFinger > 2 ||
                 !(MATerminal.isMA1xx(MAType) || MATerminal.isMA5xx(MAType)))
             {

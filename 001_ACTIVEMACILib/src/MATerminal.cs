@@ -5457,7 +5457,7 @@ namespace ACTIVE_MACILib
                         break;
 
 					default:
-                        MACIExceptionFactory.ThrowMACIException(MaciErrors.HResult.E_INVALIDARG.HResultCode, "This parameter does not exist");
+                        MACIExceptionFactory.ThrowMACIException(MaciErrors.HResult.E_INVALIDARG.HResultCode, MACIExceptionFactory.ERROR_MSG_INVALIDPARAMETERNAME);
                         break;
                 }
             }
