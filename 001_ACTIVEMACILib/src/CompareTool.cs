@@ -197,10 +197,10 @@ namespace ACTIVE_MACILib
                 }
                 // Rights are four 4-bit fields from low to high: change, read-write, write, read.
                 // For 0x1234, read = 1, write = 2, read-write = 3, change = 4.
-                ContactlessDesfireAppKeyNumber accessRight = (ContactlessDesfireAppKeyNumber)((int)(rights & 0x0F));
-                ContactlessDesfireAppKeyNumber accessRightReadWrite = (ContactlessDesfireAppKeyNumber)((int)((rights >> 4) & 0x0F));
-                ContactlessDesfireAppKeyNumber accessRightWrite = (ContactlessDesfireAppKeyNumber)((int)((rights >> 8) & 0x0F));
-                ContactlessDesfireAppKeyNumber accessRightRead = (ContactlessDesfireAppKeyNumber)((int)((rights >> 12) & 0x0F));
+                ContactlessDesfireAppKeyNumber accessRight = (ContactlessDesfireAppKeyNumber)(rights & 0x0F);
+                ContactlessDesfireAppKeyNumber accessRightReadWrite = (ContactlessDesfireAppKeyNumber)((rights >> 4) & 0x0F);
+                ContactlessDesfireAppKeyNumber accessRightWrite = (ContactlessDesfireAppKeyNumber)((rights >> 8) & 0x0F);
+                ContactlessDesfireAppKeyNumber accessRightRead = (ContactlessDesfireAppKeyNumber)((rights >> 12) & 0x0F);
 
                 // Data must be a byte array; any other type throws InvalidCastException here.
                 var value = new ByteVector((byte[])data);

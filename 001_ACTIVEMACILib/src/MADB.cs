@@ -325,7 +325,7 @@ namespace ACTIVE_MACILib
                         Value = Convert.ToByte(mDataBaseFormat.GetBioDataMaxCount());
                         break;
                     case "MATYPE":
-                        Value = Convert.ToInt16(mMAType);
+                        Value = mMAType;
                         break;
                     case "NBDBFIELD":
                         Value = Convert.ToInt32(mNbAddedFields);

@@ -129,7 +129,7 @@ namespace ACTIVE_MACILib
 
                     case DATE_TIME_VALID:
                         // The flag is only set by SetDateTimeConf and only cleared by Reset.
-                        Value = Convert.ToBoolean(this.mDateTimeisValid);
+                        Value = this.mDateTimeisValid;
                         break;
 
                     default:
@@ -175,7 +175,7 @@ namespace ACTIVE_MACILib
                 // Turns legacy ddMMyyHHmmss into ISO and always assumes the 2000s. For example
                 // "150324081500" becomes "20240315T081500". The digits are not range-checked, so
                 // "99" as a month passes through.
-                this.mDateTime = System.Text.RegularExpressions.Regex.Replace(Convert.ToString(DateTime), "^(?<day>\\d{2})(?<month>\\d{2})(?<year>\\d{2})(?<hour>\\d{2})(?<minute>\\d{2})(?<second>\\d{2})$", "20${year}${month}${day}T${hour}${minute}${second}");
+                this.mDateTime = System.Text.RegularExpressions.Regex.Replace(DateTime, "^(?<day>\\d{2})(?<month>\\d{2})(?<year>\\d{2})(?<hour>\\d{2})(?<minute>\\d{2})(?<second>\\d{2})$", "20${year}${month}${day}T${hour}${minute}${second}");
                 // The flag is set even when the input did not match and was stored as given.
                 this.mDateTimeisValid = true;
             }

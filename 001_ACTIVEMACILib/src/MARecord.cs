@@ -401,7 +401,7 @@ namespace ACTIVE_MACILib
                 case "NBUSERDATA":
                     try
                     {
-                        Value = Convert.ToInt32(this.mUserDataList.Count);
+                        Value = this.mUserDataList.Count;
                     }
                     catch
                     {
@@ -444,7 +444,7 @@ namespace ACTIVE_MACILib
                     {
                         if (this.mBioDataArray[num].Value != null)
                         {
-                            Value = Convert.ToInt32(this.mBioDataArray[num].Key);
+                            Value = this.mBioDataArray[num].Key;
                         }
                         return;
                     }

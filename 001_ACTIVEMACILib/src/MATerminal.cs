@@ -910,7 +910,7 @@ namespace ACTIVE_MACILib
                 byte[] log_lines = new byte[log_size];
 
                 list_lines.CopyTo(offset + 2, log_lines, 0, log_size);
-                LogEntries.Add(new ByteVector((byte[])log_lines));
+                LogEntries.Add(new ByteVector(log_lines));
 
                 index += (2 + log_size);
             }
@@ -1107,7 +1107,7 @@ namespace ACTIVE_MACILib
 
             try
             {
-                int timeoutInSeconds = Convert.ToInt32(AuthentTimeOut);
+                int timeoutInSeconds = AuthentTimeOut;
                 timeoutInSeconds /= 1000;
                 // The timeout is given in milliseconds and the biometric call takes whole seconds.
                 // A non-zero value below 1000 ms is rounded up to 1 s so that it does not become
@@ -3200,7 +3200,7 @@ namespace ACTIVE_MACILib
                 switch (ParamName)
                 {
                     case "IPADRESS":
-                        Value = Convert.ToString(mIpAddress);
+                        Value = mIpAddress;
                         break;
 
                     case "PORTNUMBER":
@@ -3238,7 +3238,7 @@ namespace ACTIVE_MACILib
                         break;
 
                     case "MANAME":
-                        Value = Convert.ToString(mMAHostName);
+                        Value = mMAHostName;
                         break;
 
                     case "PLATFORMTYPE":
@@ -3310,7 +3310,7 @@ namespace ACTIVE_MACILib
                         break;
 
                     case "WakeupLedOnAtEnroll":
-                        Value = Convert.ToBoolean(mWakeupLedOnAtEnroll);
+                        Value = mWakeupLedOnAtEnroll;
                         break;
 
                     case "DESCRIPTORS":
@@ -3607,7 +3607,7 @@ namespace ACTIVE_MACILib
 
                 // An empty format is passed, so only the record ID of the matched user is read
                 // back.
-                IdentificationResult identifyResult = mTerminal.CreateBioManager().Identify(Convert.ToUInt32(DbId), new DatabaseFormat(), Convert.ToUInt32(MatchThreshold), ReturnMatchingScore.DO_NOT_RETURN_MATCHING_SCORE, Convert.ToUInt32(timeoutInSeconds));
+                IdentificationResult identifyResult = mTerminal.CreateBioManager().Identify(Convert.ToUInt32(DbId), new DatabaseFormat(), Convert.ToUInt32(MatchThreshold), ReturnMatchingScore.DO_NOT_RETURN_MATCHING_SCORE, timeoutInSeconds);
 
                 BiometricStatus status = identifyResult.GetStatus();
 
