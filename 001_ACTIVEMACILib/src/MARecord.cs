@@ -328,8 +328,7 @@ namespace ACTIVE_MACILib
                     catch
                     {
                         MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_INVALIDARG, "");
-                        ByteVector result = new ByteVector();
-                        return result;
+                        return new ByteVector();
                     }
                     break;
 

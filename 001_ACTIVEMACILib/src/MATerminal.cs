@@ -2727,7 +2727,6 @@ namespace ACTIVE_MACILib
         /// </summary>
         short GenericMaciCatchBlock(Func<short> action, short defaultValue)
         {
-            short status;
             try
             {
                 return action.Invoke();
@@ -2754,8 +2753,7 @@ namespace ACTIVE_MACILib
             catch (TerminalException terminalException)
             {
                 StatusValue terminalError = terminalException.GetErrorCode();
-                status = ConvertStatusValueToShort(terminalError, Convert.ToInt16(MAERROR.NO_CONNECTION));
-                return status;
+                return ConvertStatusValueToShort(terminalError, Convert.ToInt16(MAERROR.NO_CONNECTION));
             }
             catch (Exception ex)
             {
