@@ -2166,7 +2166,7 @@ namespace ACTIVE_MACILib
             BioDataFormat ExportPKFormat = BioDataFormat.BIO_TEMPLATE;
             // This is the presence-detection option sent to the sensor. One extra bit is added
             // only when the wake-up LED is requested for enrolment.
-            uint ExportPKOption = 0x10;
+            uint presenceDetectionMode = 0x10;
 
             // Only terminals fitted with a finger vein sensor export the combined template-and-PK
             // format. Everywhere else only plain templates are copied back into IRec.
@@ -2176,7 +2176,7 @@ namespace ACTIVE_MACILib
                 //by default we don't want to see the LED, which can report information.
                 if (mWakeupLedOnAtEnroll)
                 {
-                    ExportPKOption |= 0x40;
+                    presenceDetectionMode |= 0x40;
                 }
             }
 
@@ -2211,7 +2211,7 @@ namespace ACTIVE_MACILib
                 try
                 {
                     BioManager bioMgr = mTerminal.CreateBioManager();
-                    bioMgr.SetBioPresenceDetectionMode(ExportPKOption);
+                    bioMgr.SetBioPresenceDetectionMode(presenceDetectionMode);
 
                     enrollmentResult = bioMgr.Enroll(fullRecord, format, ExportPKFormat, Convert.ToUInt32(ExportPK), Convert.ToUInt32(nbfinger), Convert.ToUInt32(DBId), timeOutInSeconds);
                 }
@@ -2290,7 +2290,7 @@ namespace ACTIVE_MACILib
             try
             {
                 BioManager bioMgr = mTerminal.CreateBioManager();
-                bioMgr.SetBioPresenceDetectionMode(ExportPKOption);
+                bioMgr.SetBioPresenceDetectionMode(presenceDetectionMode);
                 acquisitionResult = bioMgr.Acquire(ExportPKFormat, Convert.ToUInt32(ExportPK), Convert.ToUInt32(nbfinger), enrollmentType, timeOutInSeconds);
             }
             catch (MaciArgumentException)
@@ -4260,12 +4260,12 @@ namespace ACTIVE_MACILib
 				return STATUS;
 			}
 
-            LogProxy mLog =mTerminal.CreateLogProxy();
-            ILogProxy log = mLog;
+            LogProxy logProxy =mTerminal.CreateLogProxy();
+            ILogProxy log = logProxy;
             Criteria crit = new Criteria();
             
             crit.SetAccessLineOffset(0);
-            Ma2gLogInformation currentLog = mLog.RetrieveLogInformation(crit) as Ma2gLogInformation;
+            Ma2gLogInformation currentLog = logProxy.RetrieveLogInformation(crit) as Ma2gLogInformation;
 
             // Only lines up to the current line index are read. An empty log leaves Logs untouched
             // and still returns ILVOK.
@@ -4947,14 +4947,14 @@ namespace ACTIVE_MACILib
 
             try
             {
-                foreach (string pk in i_px_keys)
+                foreach (string entry in i_px_keys)
                 {
                     // Each entry has the form "path/value", split at the last '/', so "a/b/c" sets
                     // "a/b" to "c". An entry without '/' makes Substring throw, which becomes
                     // E_INVALIDARG.
-                    int lastSlashPosition = pk.LastIndexOf("/");
-                    string keyPath = pk.Substring(0, lastSlashPosition);
-                    string keyValue = pk.Substring(lastSlashPosition + 1);
+                    int lastSlashPosition = entry.LastIndexOf("/");
+                    string keyPath = entry.Substring(0, lastSlashPosition);
+                    string keyValue = entry.Substring(lastSlashPosition + 1);
                     parameters.Add(new Parameter(keyPath, keyValue));
                 }
             }
@@ -5387,20 +5387,20 @@ namespace ACTIVE_MACILib
 			// A null reply name throws inside File.Create; an empty one skips the file.
 			if (i_cs_REPfilename != string.Empty)
 			{
-				StatusSetIterator sotIterator = statusSetUpdate.Iterator();
-				byte[] o_cs_ReplyString=null;
-				string tmp=string.Empty;
+				StatusSetIterator statusIterator = statusSetUpdate.Iterator();
+				byte[] identifierBytes=null;
+				string identifier=string.Empty;
 			
 
 				using (FileStream fs = File.Create(i_cs_REPfilename))
 				{
-					while (sotIterator.HasNext())
+					while (statusIterator.HasNext())
 					{
-						tmp = sotIterator.Next().GetIdentifier();
+						identifier = statusIterator.Next().GetIdentifier();
 					
-						 o_cs_ReplyString = Encoding.GetEncoding("iso-8859-1").GetBytes(tmp);
+						 identifierBytes = Encoding.GetEncoding("iso-8859-1").GetBytes(identifier);
 
-						fs.Write(o_cs_ReplyString, 0, o_cs_ReplyString.GetLength(0));
+						fs.Write(identifierBytes, 0, identifierBytes.GetLength(0));
 					}
 						
 				} 
