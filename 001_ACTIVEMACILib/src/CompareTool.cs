@@ -128,7 +128,7 @@ namespace ACTIVE_MACILib
             int commSettings;
             int rights;
             object data;
-            IDesfireProfile adef_profile = new DesfireProfile();
+            IDesfireProfile profile = new DesfireProfile();
 
             //Get profile
             CardProfile.GetApplicationParameters(out ApplicationID,
@@ -219,17 +219,17 @@ namespace ACTIVE_MACILib
             // value is still stored unchanged below.
             if (0 == (SpecialCommand & 0x10))
             {
-                adef_profile.SetDiversifyAlgo(ContactlessDiversifyAlgo.ContactlessKeyDiversifyNone);
+                profile.SetDiversifyAlgo(ContactlessDiversifyAlgo.ContactlessKeyDiversifyNone);
             }
             else
             {
-                adef_profile.SetDiversifyAlgo(ContactlessDiversifyAlgo.ContactlessKeyDiversifyApplication);
+                profile.SetDiversifyAlgo(ContactlessDiversifyAlgo.ContactlessKeyDiversifyApplication);
             }
-            adef_profile.SetSpecialParameters((uint)SpecialCommand);
-            adef_profile.SetCardMasterKeyId(System.Convert.ToUInt32(CardMasterKeyID, 16));
-            adef_profile.SetCardKeySettings((uint)CardSettings);
-            adef_profile.AddApplication((DesfireApplication)application);
-            return adef_profile;
+            profile.SetSpecialParameters((uint)SpecialCommand);
+            profile.SetCardMasterKeyId(System.Convert.ToUInt32(CardMasterKeyID, 16));
+            profile.SetCardKeySettings((uint)CardSettings);
+            profile.AddApplication((DesfireApplication)application);
+            return profile;
         }
     }
 }

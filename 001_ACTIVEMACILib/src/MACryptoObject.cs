@@ -109,18 +109,18 @@ namespace ACTIVE_MACILib
                     case CRYPTO_OBJECT_PARAM_NAME_ACTIVATIONDATE:
                         // Requires dd/MM/yyyy exactly, such as "02/01/1970". Any other shape, or
                         // null, throws and becomes E_INVALIDARG.
-                        DateTime datetime1 = DateTime.ParseExact( 
+                        DateTime activationDate = DateTime.ParseExact( 
                             Convert.ToString(Value),
                             "dd/MM/yyyy",
                             CultureInfo.InvariantCulture);
 
-                        DateTime datetime2 = new DateTime(1970, 1, 1,
+                        DateTime epoch = new DateTime(1970, 1, 1,
                             0, 0, 0, 0);
 
                         // Stored as whole days since 1970-01-01: "02/01/1970" gives 1, and dates
                         // before 1970 give negative numbers. GetParam returns this int, not the
                         // input string.
-                        mActivationDate = datetime1.Subtract(datetime2).Days;
+                        mActivationDate = activationDate.Subtract(epoch).Days;
                         break;
                     case CRYPTO_OBJECT_PARAM_NAME_VALIDITYDURATION:
                         mValidityDuration = Convert.ToString(Value);

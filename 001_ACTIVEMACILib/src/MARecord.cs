@@ -358,18 +358,18 @@ namespace ACTIVE_MACILib
                     bytes = BitConverter.GetBytes(Convert.ToInt32(Data));
                     break;
             }
-            ByteVector result2;
+            ByteVector result;
             try
             {
-                result2 = new ByteVector((ICollection)bytes);
+                result = new ByteVector((ICollection)bytes);
             }
             catch
             {
                 // -2147024882 is E_OUTOFMEMORY.
                 MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_OUTOFMEMORY, "");
-                result2 = new ByteVector();
+                result = new ByteVector();
             }
-            return result2;
+            return result;
         }
 
         public void GetParam(string ParamName, ref object Value)
