@@ -365,7 +365,6 @@ namespace ACTIVE_MACILib
             }
             catch
             {
-                // -2147024882 is E_OUTOFMEMORY.
                 MACIExceptionFactory.ThrowMACIException(MACIExceptionFactory.E_OUTOFMEMORY, "");
                 result = new ByteVector();
             }
