@@ -115,11 +115,11 @@ namespace QuataNor.Services
             List<Reader_DB_DeletedRecords> deletedList = new List<Reader_DB_DeletedRecords>();
             // One entry is made per key in the terminal's reply, in dictionary enumeration order,
             // with Deleted taken from the reply value.
-            foreach (string fieldName in response.Keys)
+            foreach (string recordID in response.Keys)
             {
                 Reader_DB_DeletedRecords deletedRecord = new Reader_DB_DeletedRecords();
-                deletedRecord.RecordID = fieldName;
-                deletedRecord.Deleted = response[fieldName];
+                deletedRecord.RecordID = recordID;
+                deletedRecord.Deleted = response[recordID];
                 deletedList.Add(deletedRecord);
             }
 
