@@ -60,7 +60,6 @@ namespace QuataNor.Services
         {
             strError = string.Empty;
             dbID = 0;
-            dbID = 0;
 
             byte[] data = null;
             try
@@ -1089,8 +1088,6 @@ namespace QuataNor.Services
         /// </summary>
         internal bool EnrollWaveFormInternal(out Biofinger_enroll_operation_reply reply, out string strError, User_DB_record record, int timeoutInSeconds = 10, Biofinger_acquisition_threshold threshold = Biofinger_acquisition_threshold.standard_quality_check, bool bQuickEnrolment = false)
         {
-            reply = null;
-            strError = string.Empty;
             reply = null;
             strError = string.Empty;
 
