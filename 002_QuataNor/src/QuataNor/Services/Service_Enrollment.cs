@@ -749,19 +749,19 @@ namespace QuataNor.Services
         /// </summary>
         private int GetProtocolErrorCode(TProtocolException e)
         {
-            int iErrorCode = -20062;
+            int iErrorCode = (int)TERMINAL_ERR.enumST_PROTOCOL_UNKNOWN;
             if (e.getType() == TProtocolException.BAD_VERSION)
-                iErrorCode = -20067;
+                iErrorCode = (int)TERMINAL_ERR.enumST_PROTOCOL_BAD_VERSION;
             else if (e.getType() == TProtocolException.DEPTH_LIMIT)
-                iErrorCode = -20069;
+                iErrorCode = (int)TERMINAL_ERR.enumST_PROTOCOL_DEPTH_LIMIT;
             else if (e.getType() == TProtocolException.INVALID_DATA)
-                iErrorCode = -20063;
+                iErrorCode = (int)TERMINAL_ERR.enumST_PROTOCOL_INVALID_DATA;
             else if (e.getType() == TProtocolException.NEGATIVE_SIZE)
-                iErrorCode = -20064;
+                iErrorCode = (int)TERMINAL_ERR.enumST_PROTOCOL_NEGATIVE_SIZE;
             else if (e.getType() == TProtocolException.NOT_IMPLEMENTED)
-                iErrorCode = -20068;
+                iErrorCode = (int)TERMINAL_ERR.enumST_PROTOCOL_NOT_IMPLEMENTED;
             else if (e.getType() == TProtocolException.SIZE_LIMIT)
-                iErrorCode = -20066;
+                iErrorCode = (int)TERMINAL_ERR.enumST_PROTOCOL_SIZE_LIMIT;
             return iErrorCode;
         }
 
@@ -773,25 +773,25 @@ namespace QuataNor.Services
         {
             int iErrorCode = 0;
             if (e.ErrorType == TApplicationException.ExceptionType.UnknownMethod)
-                iErrorCode = -20101;
+                iErrorCode = (int)TERMINAL_ERR.enumST_APPLICATION_UnknownMethod;
             else if (e.ErrorType == TApplicationException.ExceptionType.InvalidMessageType)
-                iErrorCode = -20102;
+                iErrorCode = (int)TERMINAL_ERR.enumST_APPLICATION_InvalidMessageType;
             else if (e.ErrorType == TApplicationException.ExceptionType.WrongMethodName)
-                iErrorCode = -20103;
+                iErrorCode = (int)TERMINAL_ERR.enumST_APPLICATION_WrongMethodName;
             else if (e.ErrorType == TApplicationException.ExceptionType.BadSequenceID)
-                iErrorCode = -20104;
+                iErrorCode = (int)TERMINAL_ERR.enumST_APPLICATION_BadSequenceID;
             else if (e.ErrorType == TApplicationException.ExceptionType.MissingResult)
-                iErrorCode = -20105;
+                iErrorCode = (int)TERMINAL_ERR.enumST_APPLICATION_MissingResult;
             else if (e.ErrorType == TApplicationException.ExceptionType.InternalError)
-                iErrorCode = -20106;
+                iErrorCode = (int)TERMINAL_ERR.enumST_APPLICATION_InternalError;
             else if (e.ErrorType == TApplicationException.ExceptionType.ProtocolError)
-                iErrorCode = -20107;
+                iErrorCode = (int)TERMINAL_ERR.enumST_APPLICATION_ProtocolError;
             else if (e.ErrorType == TApplicationException.ExceptionType.InvalidTransform)
-                iErrorCode = -20108;
+                iErrorCode = (int)TERMINAL_ERR.enumST_APPLICATION_InvalidTransform;
             else if (e.ErrorType == TApplicationException.ExceptionType.InvalidProtocol)
-                iErrorCode = -20109;
+                iErrorCode = (int)TERMINAL_ERR.enumST_APPLICATION_InvalidProtocol;
             else if (e.ErrorType == TApplicationException.ExceptionType.UnsupportedClientType)
-                iErrorCode = -20110;
+                iErrorCode = (int)TERMINAL_ERR.enumST_APPLICATION_UnsupportedClientType;
             return iErrorCode;
         }
         public bool UserDB_SetUsers(out string strError, out int iErrorCode, Dictionary<string, User_DB_record> records, bool bEnableSimilarFingerCheck)
@@ -810,21 +810,21 @@ namespace QuataNor.Services
                 // are tested before the generic Thrift protocol and application exceptions, and
                 // anything else gets -20151.
                 if (e is DB_full_error)
-                    iErrorCode = -14;
+                    iErrorCode = (int)TERMINAL_ERR.enumST_NO_SPACE_LEFT;
                 else if (e is User_DB_unavailable_field)
-                    iErrorCode = -24;
+                    iErrorCode = (int)TERMINAL_ERR.enumST_FIELD_INVALID;
                 else if (e is Invalid_argument_error)
-                    iErrorCode = -2;
+                    iErrorCode = (int)TERMINAL_ERR.enumST_BADPARAM;
                 else if (e is Duplicated_finger_error)
-                    iErrorCode = -20050;
+                    iErrorCode = (int)TERMINAL_ERR.enumST_DUPLICATE_FINGER;
                 else if (e is DB_duplicate_record_error)
-                    iErrorCode = -20051;
+                    iErrorCode = (int)TERMINAL_ERR.enumST_DUPLICATE_RECORD;
                 else if (e is Thrift.Protocol.TProtocolException)
                     iErrorCode = GetProtocolErrorCode(e as Thrift.Protocol.TProtocolException);
                 else if (e is Thrift.TApplicationException)
                     iErrorCode = GetApplicationErrorCode(e as Thrift.TApplicationException);
                 else
-                    iErrorCode = -20151;
+                    iErrorCode = (int)TERMINAL_ERR.enumST_SET_RECORDS_UNKNOWN;
                 strError = e.Message;
                 return false;
             }
@@ -852,7 +852,7 @@ namespace QuataNor.Services
             {
                 strError = "No records passed";
                 WriteLog(string.Format("UserDB_SetUsers1 - No Records END"));
-                iErrorCode = -20150;
+                iErrorCode = (int)TERMINAL_ERR.enumST_NO_RECORDS_TO_SET;
                 return false;
             }
 
