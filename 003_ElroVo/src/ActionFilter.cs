@@ -24,7 +24,7 @@ namespace ElroVo
             _dic.Add(Transaction_log_action_code.User_not_in_DB, new ActionFilterItem("User not in DB", false)); // 5
         }
 
-        public void SetComboBox(Transaction_log_action_code action, CheckBox checkBox)
+        public void SetCheckBox(Transaction_log_action_code action, CheckBox checkBox)
         {
             if (_dic.ContainsKey(action))
             {

@@ -24,7 +24,7 @@ namespace ElroVo
                 string name;
                 _filter.IsActionActiveGetName(action, out name);
                 CheckBox checkBox = new CheckBox() { AutoSize = true, Text = name };
-                _filter.SetComboBox(action, checkBox);
+                _filter.SetCheckBox(action, checkBox);
                 checkBox.CheckedChanged += (sender, e) => { _filter.ActionChanged(checkBox); ShowLogs(); };
                 flowLayoutPanelTop.Controls.Add(checkBox);
             }

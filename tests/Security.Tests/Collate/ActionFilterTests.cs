@@ -14,7 +14,7 @@ namespace Security.Tests.Collate
             var codes = new[] { Code.Access_granted, Code.Add_user, Code.Biometric_mismatch, Code.Delete_user,
                                 Code.Database_deleted, Code.Duress_finger_detected, Code.Fake_finger_detected, Code.User_not_in_DB };
             var filter = new ActionFilter();
-            var boxes = codes.Select(c => { var box = new CheckBox(); filter.SetComboBox(c, box); return box; }).ToArray();
+            var boxes = codes.Select(c => { var box = new CheckBox(); filter.SetCheckBox(c, box); return box; }).ToArray();
             Assert.Equal(new[] { true, true, true, true, false, false, false, false }, boxes.Select(b => b.Checked));
 
             boxes[0].Checked = false;
@@ -26,7 +26,7 @@ namespace Security.Tests.Collate
             Assert.True(filter.IsActionActiveGetName(Code.Database_deleted, out name));
 
             var again = new CheckBox { Checked = true };
-            filter.SetComboBox(Code.Access_granted, again);
+            filter.SetCheckBox(Code.Access_granted, again);
             Assert.False(again.Checked);
 
             filter.MakeDefaults();
