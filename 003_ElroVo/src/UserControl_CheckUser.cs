@@ -230,11 +230,11 @@ namespace ElroVo
                 for (int i = 0; i <= 10; i++)
                 {
                     User_templates template = null;
-                    foreach (User_templates login in record.Templates)
+                    foreach (User_templates tmp in record.Templates)
                     {
-                        if (login.Template_number == i)
+                        if (tmp.Template_number == i)
                         {
-                            template = login;
+                            template = tmp;
                             break;
                         }
                     }
@@ -589,15 +589,15 @@ namespace ElroVo
                     continue;
                 }
 
-                User_templates dbTemplate = new User_templates();
-                dbTemplate.Template_number = template.Template_number;
-                dbTemplate.Template_type = template.Template_type;
-                dbTemplate.Template_data = new byte[template.Template_data.Length];
+                User_templates templateEnrol = new User_templates();
+                templateEnrol.Template_number = template.Template_number;
+                templateEnrol.Template_type = template.Template_type;
+                templateEnrol.Template_data = new byte[template.Template_data.Length];
                 // Copies each template's bytes into a new array, so the enrolled templates do not
                 // share buffers with the list returned by the scanner.
-                Buffer.BlockCopy(template.Template_data, 0, dbTemplate.Template_data, 0, template.Template_data.Length);
+                Buffer.BlockCopy(template.Template_data, 0, templateEnrol.Template_data, 0, template.Template_data.Length);
 
-                _rightHandTemplatesEnrol.Add(dbTemplate);
+                _rightHandTemplatesEnrol.Add(templateEnrol);
             }
             templates = null;
 
@@ -628,7 +628,7 @@ namespace ElroVo
                 // The low three bits of Info must all be zero for a capture to be kept. For
                 // example, Info 0x70 passes, while 0x71 is dropped.
                 bool isGood = (waveTemplate.Info & 7) == 0;
-                bool isMorpho = Service._bWaveEnrolmentPkLite;
+                bool isPkLite = Service._bWaveEnrolmentPkLite;
                 // Bits 4 to 7 of Info carry the finger number. For example, Info 0x90 gives 9.
                 // Only 7 to 10 pass the filter below, so at most four templates are added.
                 int number = ((waveTemplate.Info) >> 4) & 15;
@@ -647,7 +647,7 @@ namespace ElroVo
                 // The global flag decides which type label the captured bytes receive.
                 // ConvertTemplateTo_Morpho_CFV picks its source format from this type, so a wrong
                 // label makes the conversion fail.
-                template.Template_type = isMorpho == true ? Biofinger_template_type.template_morpho_PK_lite : Biofinger_template_type.template_morpho_PK_comp;
+                template.Template_type = isPkLite == true ? Biofinger_template_type.template_morpho_PK_lite : Biofinger_template_type.template_morpho_PK_comp;
                 template.Template_data = new byte[waveTemplate.Template.Length];
                 Buffer.BlockCopy(waveTemplate.Template, 0, template.Template_data, 0, waveTemplate.Template.Length);
 
