@@ -789,24 +789,24 @@ namespace ElroVo
                 // Header nibbles 7 to 10 are mapped in reverse order: 7 becomes 10, 8 becomes 9, 9
                 // becomes 8 and 10 becomes 7. Other values are kept as they are.
                 if (number > 6 && number < 11)
-                    number = Convert.ToSByte(10 - (number - 7));
-                int ext = b1 & 0x07;
+                    number = 10 - (number - 7);
+                int status = b1 & 0x07;
                 // Blocks of 20 bytes or fewer, or with any of the low three header bits set, are
                 // skipped, but the loop still steps over them.
-                if (iLen > 20 && ext == 0)
+                if (iLen > 20 && status == 0)
                 {
                     byte[] b = new byte[iLen - 1];
                     Buffer.BlockCopy(byteData, i + 3, b, 0, iLen - 1);
 
                     // Bit 3 of the header byte decides which template type the block is tagged
                     // with.
-                    int dq = b1 & 0x08;
+                    int typeBit = b1 & 0x08;
 
                     if (record.Templates == null)
                         record.Templates = new List<User_templates>();
 
                     User_templates ut = new User_templates();
-                    ut.Template_type = (dq == 0 ? Biofinger_template_type.SafranMorpho : Biofinger_template_type.Wave);
+                    ut.Template_type = (typeBit == 0 ? Biofinger_template_type.SafranMorpho : Biofinger_template_type.Wave);
                     ut.Template_number = Convert.ToSByte(number);
                     ut.Template_data = b;
 
