@@ -70,8 +70,7 @@ namespace ElroVo
         {
             error = string.Empty;
             bool bRtn = false;
-            string strConn = ConnectionString;
-            using (SqlConnection connection = new SqlConnection(strConn))
+            using (SqlConnection connection = new SqlConnection(ConnectionString))
             {
                 try
                 {
@@ -287,8 +286,7 @@ namespace ElroVo
             error = string.Empty;
             bool bConnected = false;
             bool bRtn = false;
-            string strConn = ConnectionString;
-            using (SqlConnection connection = new SqlConnection(strConn))
+            using (SqlConnection connection = new SqlConnection(ConnectionString))
             {
                 try
                 {
@@ -503,8 +501,7 @@ namespace ElroVo
             bool bConnected = false;
             MaxRecords = 0;
             bool bRtn = false;
-            string strConn = ConnectionString;
-            using (SqlConnection connection = new SqlConnection(strConn))
+            using (SqlConnection connection = new SqlConnection(ConnectionString))
             {
                 try
                 {
@@ -644,8 +641,7 @@ namespace ElroVo
             // no stale result behind.
             Comparison.Clear();
 
-            string strConn = ConnectionString;
-            using (SqlConnection connection = new SqlConnection(strConn))
+            using (SqlConnection connection = new SqlConnection(ConnectionString))
             {
                 try
                 {
