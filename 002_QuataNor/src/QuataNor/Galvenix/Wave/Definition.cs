@@ -47,7 +47,7 @@ namespace QuataNor.Galvenix.Wave
                 byte bTmp = (byte)value;
                 // The type is OR-ed into the high nibble, which is why the constructor zeroes Info
                 // before setting it.
-                Info |= (byte)((bTmp << 4) & (byte)0xF0);
+                Info |= (byte)((bTmp << 4) & 0xF0);
                 if (FingerType == FingerType)
                     FingerStatus = FingerStatus.None;
             }
